@@ -11,6 +11,7 @@ using WI.WireComboBox;
 using WPC.Common;
 using WPC.Properties;
 using WPCServer.WPC.Common;
+using VELVORO;
 
 namespace WPC
 {

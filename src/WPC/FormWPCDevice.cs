@@ -164,7 +164,7 @@ namespace WPC
             switch (m.Msg)
             {
                 // Success message from the connection object: report it and unlock the button.
-                case (int)tCPConnectDirection.Ok:
+                case ConstElem.WM_WI_ConnectionOK:
                     TCPMessage tcpMessageOk = (TCPMessage)m.GetLParam(typeof(TCPMessage));
                     //Test ob Verbiundung möglich war
                      MessageBox.Show(this, Resources.Verbindung_ist_hergestellt, "WPC-Tool", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -173,7 +173,7 @@ namespace WPC
                     this.Cursor = Cursors.Default;
                     _testCounter = 0;
                     break;
-                case (int)tCPConnectDirection.Error:
+                case ConstElem.WM_WI_ConnectionError:
                     // Each error message starts another attempt until more than two have arrived,
                     // so the user sees a single error at the end.
                     _testCounter++;

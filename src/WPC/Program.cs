@@ -10,6 +10,7 @@ namespace WPC
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            new MultiLang.SelectLanguage().LoadSettingsAndShow(false);
             var mainFrm = new WPCMainFrm();
             if (!mainFrm.IsDisposed)
                 Application.Run(mainFrm);

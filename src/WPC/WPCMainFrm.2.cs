@@ -422,8 +422,8 @@ namespace WPC
 
                                 // Col25 and Col26 must hold integers of eCategories. Non-numeric
                                 // text throws and aborts the load through the catch below.
-                                string sTreatmentSource = Enum.GetName(typeof(eCategories), Int32.Parse(Col25));
-                                string sTreatmentTarget = Enum.GetName(typeof(eCategories), Int32.Parse(Col26));
+                                string sTreatmentSource = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(Col25));
+                                string sTreatmentTarget = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(Col26));
 
 
                                 List<XElement> nodesSource = _wireCrossSectionManager.GetDefaultNodesForTreatment(Col09, sTreatmentSource);

@@ -469,8 +469,8 @@ namespace WPC
                             // Enum.GetName returns null for a number not defined in eCategories,
                             // and that null then reaches the switch below, where it falls through
                             // to the default case.
-                            string temp_SrcCC = Enum.GetName(typeof(eCategories), int.Parse(sSrcLbl));
-                            string temp_DestCC = Enum.GetName(typeof(eCategories), int.Parse(sDestLbl));
+                            string temp_SrcCC = Enum.GetName(typeof(FormEdit.eCategories), int.Parse(sSrcLbl));
+                            string temp_DestCC = Enum.GetName(typeof(FormEdit.eCategories), int.Parse(sDestLbl));
                             List<XElement> tSrctreatmentsList = _wireCrossSectionManager.GetDefaultNodesForTreatment(sCrossSection, temp_SrcCC);
 
                             List<XElement> tDesttreatmentsList = _wireCrossSectionManager.GetDefaultNodesForTreatment(sCrossSection, temp_DestCC);

@@ -12,6 +12,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using WI.UndoDataGridView;
+using VELVORO;
 using System.Xml.Xsl;
 using WPCServer.WPC.Common;
 using WPC.Common;
@@ -107,8 +108,8 @@ namespace WPC
                   // The category columns must hold integers, or the import ends here. A number not
                   // defined in eCategories gives a null name, which falls through to the default
                   // case.
-                  var qCat = Enum.GetName(typeof(eCategories), Int32.Parse(spalten[(int)Merkmale.KBBCategoryLeft]));
-                  var zCat = Enum.GetName(typeof(eCategories), Int32.Parse(spalten[(int)Merkmale.KBBCategoryRight]));
+                  var qCat = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(spalten[(int)Merkmale.VLeiterEndBearbeitung_Quelle]));
+                  var zCat = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(spalten[(int)Merkmale.VLeiterEndBearbeitung_Ziel]));
 
                   var processingStepsLeft = _wireCrossSectionManager.GetDefaultNodesForTreatment(spalten[8], qCat);
                   var processingStepsRight = _wireCrossSectionManager.GetDefaultNodesForTreatment(spalten[8], zCat);
@@ -131,8 +132,8 @@ namespace WPC
                      switch (qCat)
                      {
                         case "none":
-                           if (string.IsNullOrWhiteSpace(spalten[(int)Merkmale.Abisolierlange_Padded]))
-                              spalten[(int)Merkmale.Abisolierlange_Padded] = "0";
+                           if (string.IsNullOrWhiteSpace(spalten[(int)Merkmale.VAbisolierLaenge]))
+                              spalten[(int)Merkmale.VAbisolierLaenge] = "0";
                            if (string.IsNullOrWhiteSpace(spalten[27]))
                               spalten[27] = "0";
 
@@ -141,8 +142,8 @@ namespace WPC
 
                            break;
                         case "Stripping":
-                           if (string.IsNullOrWhiteSpace(spalten[(int)Merkmale.Abisolierlange_Padded]))
-                              spalten[(int)Merkmale.Abisolierlange_Padded] = matchingElementLeft.Value.Replace(" ", "");
+                           if (string.IsNullOrWhiteSpace(spalten[(int)Merkmale.VAbisolierLaenge]))
+                              spalten[(int)Merkmale.VAbisolierLaenge] = matchingElementLeft.Value.Replace(" ", "");
                            if (string.IsNullOrWhiteSpace(spalten[27]))
                               spalten[27] = "0";
 
@@ -164,8 +165,8 @@ namespace WPC
                            }
                            else
                            {
-                              if (string.IsNullOrWhiteSpace(spalten[(int)Merkmale.Abisolierlange_Padded]))
-                                 spalten[(int)Merkmale.Abisolierlange_Padded] = matchingElementLeft.Value;
+                              if (string.IsNullOrWhiteSpace(spalten[(int)Merkmale.VAbisolierLaenge]))
+                                 spalten[(int)Merkmale.VAbisolierLaenge] = matchingElementLeft.Value;
 
                               if (string.IsNullOrWhiteSpace(spalten[47]))
                                  spalten[47] = "0";
@@ -184,8 +185,8 @@ namespace WPC
 
                            if ((attribChild).Contains("Abisolierlaenge"))
                            {
-                              if (string.IsNullOrWhiteSpace(spalten[(int)Merkmale.Abisolierlange_Padded]))
-                                 spalten[(int)Merkmale.Abisolierlange_Padded] = valAttribChild;
+                              if (string.IsNullOrWhiteSpace(spalten[(int)Merkmale.VAbisolierLaenge]))
+                                 spalten[(int)Merkmale.VAbisolierLaenge] = valAttribChild;
                            }
                            else
                            {
@@ -546,7 +547,7 @@ namespace WPC
                      else
                         sMarker = "";
 
-                     lst[(int)Merkmale.Marker] = sMarker;
+                     lst[(int)Merkmale.VMarkerTyp] = sMarker;
 
 
                      // Counts the labelled ends, 0 to 2. The count overwrites column 22 just
@@ -554,13 +555,13 @@ namespace WPC
                      int iAnz = 0;
                      if (_formBeschriftungdlg.Quelle)
                      {
-                        lst[(int)Merkmale.BeschriftungTWL] = sXY1;
+                        lst[(int)Merkmale.VBeschriftungQ] = sXY1;
                         iAnz += 1;
                      }
 
                      if (_formBeschriftungdlg.Ziel)
                      {
-                        lst[(int)Merkmale.BeschpriftungTWR] = sXY2;
+                        lst[(int)Merkmale.VBeschriftungZ] = sXY2;
                         iAnz += 1;
                      }
 
@@ -570,12 +571,12 @@ namespace WPC
                      var sWireGauage = lst[8];
 
 
-                     var sKbbCatLeft = lst[(int)Merkmale.KBBCategoryLeft];
-                     var sKbbCatRight = lst[(int)Merkmale.KBBCategoryRight];
+                     var sKbbCatLeft = lst[(int)Merkmale.VLeiterEndBearbeitung_Quelle];
+                     var sKbbCatRight = lst[(int)Merkmale.VLeiterEndBearbeitung_Ziel];
 
                      //Machine Matching...
-                     var qCat = Enum.GetName(typeof(eCategories), Int32.Parse(sKbbCatLeft));
-                     var zCat = Enum.GetName(typeof(eCategories), Int32.Parse(sKbbCatRight));
+                     var qCat = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(sKbbCatLeft));
+                     var zCat = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(sKbbCatRight));
 
                      var processingStepsLeft = _wireCrossSectionManager.GetDefaultNodesForTreatment(sWireGauage, qCat);
                      var processingStepsRight = _wireCrossSectionManager.GetDefaultNodesForTreatment(sWireGauage, zCat);
@@ -624,8 +625,8 @@ namespace WPC
                               }
                               else
                               {
-                                 if (string.IsNullOrEmpty(lst[(int)Merkmale.Abisolierlange_Padded]))
-                                    lst[(int)Merkmale.Abisolierlange_Padded] = matchingElementLeft.Value;
+                                 if (string.IsNullOrEmpty(lst[(int)Merkmale.VAbisolierLaenge]))
+                                    lst[(int)Merkmale.VAbisolierLaenge] = matchingElementLeft.Value;
 
                                  if (string.IsNullOrEmpty(lst[47]))
                                     lst[47] = "0";
@@ -639,8 +640,8 @@ namespace WPC
 
                               if ((attribChild).Contains("Abisolierlaenge"))
                               {
-                                 if (string.IsNullOrEmpty(lst[(int)Merkmale.Abisolierlange_Padded]))
-                                    lst[(int)Merkmale.Abisolierlange_Padded] = valAttribChild;
+                                 if (string.IsNullOrEmpty(lst[(int)Merkmale.VAbisolierLaenge]))
+                                    lst[(int)Merkmale.VAbisolierLaenge] = valAttribChild;
                               }
                               else
                               {
@@ -761,10 +762,10 @@ namespace WPC
                   foreach (DataGridViewRow dataGridViewRow in dataGridView.SelectedRows)
                   {
                      iAnz += 1;
-                     if (dataGridViewRow.Cells[(int)DatagridColoumns.WireGauage].Value != null)
+                     if (dataGridViewRow.Cells[(int)Merkmale.VKabelQuerschnitt].Value != null)
                      {
-                        dataGridViewRow.Cells[(int)Merkmale.KBBCategoryLeft].Value = dlg.Quelle;
-                        dataGridViewRow.Cells[(int)Merkmale.KBBCategoryRight].Value = dlg.Ziel;
+                        dataGridViewRow.Cells[(int)Merkmale.VLeiterEndBearbeitung_Quelle].Value = dlg.Quelle;
+                        dataGridViewRow.Cells[(int)Merkmale.VLeiterEndBearbeitung_Ziel].Value = dlg.Ziel;
                      }
                      progressBar1.Value = iAnz;
                   }
@@ -795,102 +796,102 @@ namespace WPC
                foreach (DataGridViewRow dataGridViewRow in dataGridView.SelectedRows)
                {
                   iAnz+= 1;
-                  if (dataGridViewRow.Cells[(int)DatagridColoumns.WireGauage].Value != null)
+                  if (dataGridViewRow.Cells[(int)Merkmale.VKabelQuerschnitt].Value != null)
                   {
                      // This is an exact text match, unlike the substring tests of the E3 import. A
                      // value not listed, such as "1,5", or a cell value that is not a string
                      // leaves the marker unchanged.
-                     switch (dataGridViewRow.Cells[(int)DatagridColoumns.WireGauage].Value as string)
+                     switch (dataGridViewRow.Cells[(int)Merkmale.VKabelQuerschnitt].Value as string)
                      {
                         case "0.08":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp0_08Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp0_08Wire;
                            break;
 
                         case "0.14":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp0_14Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp0_14Wire;
                            break;
 
                         case "0.25":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp0_25Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp0_25Wire;
                            break;
 
                         case "0.34":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp0_34Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp0_34Wire;
                            break;
 
                         case "0.50":
                         case "0.5":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp0_50Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp0_50Wire;
                            break;
 
                         case "0.75":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp0_75Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp0_75Wire;
                            break;
 
                         case "1.00":
                         case "1.0":
                         case "1.":
                         case "1":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp1_00Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp1_00Wire;
                            break;
 
                         case "1.50":
                         case "1.5":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp1_50Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp1_50Wire;
                            break;
 
                         case "2.50":
                         case "2.5":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp2_50Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp2_50Wire;
                            break;
 
                         case "4.00":
                         case "4.0":
                         case "4.":
                         case "4":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp4_00Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp4_00Wire;
                            break;
 
                         case "6.00":
                         case "6.0":
                         case "6.":
                         case "6":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp6_00Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp6_00Wire;
                            break;
 
                         case "10.0":
                         case "10.":
                         case "10":
                         case "10.00":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp10_00Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp10_00Wire;
                            break;
 
                         case "16.0":
                         case "16.":
                         case "16":
                         case "16.00":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp16_00Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp16_00Wire;
                            break;
 
                         case "25.0":
                         case "25.":
                         case "25":
                         case "25.00":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp25_00Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp25_00Wire;
                            break;
 
                         case "35.0":
                         case "35.":
                         case "35":
                         case "35.00":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp35_00Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp35_00Wire;
                            break;
 
                         case "50.0":
                         case "50.":
                         case "50":
                         case "50.00":
-                           dataGridViewRow.Cells[(int)Merkmale.Marker].Value = Settings.DefaultMarkerTyp50_00Wire;
+                           dataGridViewRow.Cells[(int)Merkmale.VMarkerTyp].Value = Settings.DefaultMarkerTyp50_00Wire;
                            break;
                      }
                   }
@@ -921,7 +922,7 @@ namespace WPC
                   foreach (DataGridViewRow dataGridViewRow in dataGridView.SelectedRows)
                   {
                      iAnz += 1;
-                     if (dataGridViewRow.Cells[(int)DatagridColoumns.WireGauage].Value != null)
+                     if (dataGridViewRow.Cells[(int)Merkmale.VKabelQuerschnitt].Value != null)
                      {
                         // In millimetre mode column 6 is changed and column 29 is recomputed from
                         // it. Otherwise column 29 is changed and column 6 is recomputed.
@@ -934,7 +935,7 @@ namespace WPC
 
                               double dNen = Glob.ToDouble(dataGridViewRow.Cells[6].Value.ToString());
 
-                              if (dlg.Typ == (eValType)eValType.In_Prozent)
+                              if (dlg.Typ == FormWireLength.RizeTyp.Type_Prosent)
                               {
                                  // dNen is a double, so the percentage is not cut by integer
                                  // division. Example: 200 with 5 percent gives 210. Each run works
@@ -963,7 +964,7 @@ namespace WPC
                            {
                               double dNen = Glob.ToDouble(dataGridViewRow.Cells[29].Value.ToString());
 
-                              if (dlg.Typ == (eValType)eValType.In_Prozent)
+                              if (dlg.Typ == FormWireLength.RizeTyp.Type_Prosent)
                               {
                                  dNen += dNen * dlg.iFaktor / 100;
                               }

@@ -1,5 +1,4 @@
-using WSettings2;
-using MySharedLib;
+using VELVORO;
 using System;
 using System.IO.Compression;
 using System.Windows.Forms;

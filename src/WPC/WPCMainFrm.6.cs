@@ -1243,7 +1243,7 @@ namespace WPC
 			// 
 			// eplanMerkmaleBindingSource
 			// 
-			this.eplanMerkmaleBindingSource.DataSource = typeof(WPC.EplanMerkmale);
+			this.eplanMerkmaleBindingSource.DataSource = typeof(WPC.Merkmale);
 			// 
 			// WPCMainFrm
 			// 

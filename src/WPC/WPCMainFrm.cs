@@ -11,6 +11,7 @@ using MultiLang;
 using MessageBox = System.Windows.Forms.MessageBox;
 using WI.UndoDataGridView;
 using WPC.Common;
+using VELVORO;
 
 namespace WPC
 {

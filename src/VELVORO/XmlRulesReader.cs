@@ -7,10 +7,10 @@ namespace VELVORO
     /// Reads the wire end-treatment rule file; each root child is a wire section whose first
     /// attribute holds its name and whose first child holds the processing steps.
     /// </summary>
-    class xmlRulesReader
+    class XmlRulesReader
     {
         public XmlDocument doc;
-        public xmlRulesReader(string ruleXMPath = "/VELVORO/data/rules_end-treatment_v3xml.xml")
+        public XmlRulesReader(string ruleXMPath = "/VELVORO/data/rules_end-treatment_v3xml.xml")
         {
             doc = new XmlDocument();
             // The path is appended to the "public" environment variable, so it must start with a
