@@ -52,7 +52,7 @@ namespace WPC.Common
 
             this.Path = _sPath;
 
-            IniFile INI = new IniFile(Path + "\\data\\Setting.ini");
+            IniFile INI = new IniFile(Path + "\\Data\\setting.ini");
 
             string _sR = INI.IniReadValue("CIColor", "r");
             string _sG = INI.IniReadValue("CIColor", "g");
@@ -129,6 +129,14 @@ namespace WPC.Common
 
             this.PrintToolPath = INI.IniReadValue("Print", "MPrintPro");
 
+            // [USB] IP1..IP3 replace the USB addresses above; an empty entry keeps the address.
+            for (int ii = 0; ii < USBServer_IPs.Length; ii++)
+            {
+                string sIP = INI.IniReadValue("USB", "IP" + (ii + 1).ToString());
+                if (sIP != "")
+                    USBServer_IPs[ii] = sIP;
+            }
+
             // Both colours are set inside one try. If any of the first three values fails to parse
             // or is outside 0..255, neither colour changes. If only the second set fails, CIColor
             // is already set and CIColor1 keeps DarkGray.
@@ -194,7 +202,7 @@ namespace WPC.Common
             {
                 XmlDocument xmlDoc = new XmlDocument();
 
-                xmlDoc.Load(Path + "\\data\\value.xml");
+                xmlDoc.Load(Path + "\\Data\\value.xml");
 
                 XmlElement xmlRoot = xmlDoc.DocumentElement;
                 // Element names not listed below are skipped, so a cross-section with no branch
@@ -240,6 +248,10 @@ namespace WPC.Common
                         {
                             Add2markerTypVariantsList(NodeWireCrosssection, WireVariants.Wire2_50);
 
+                        }
+                        else if (NodeWireCrosssection.Name == "Wire_Crosssection_0_08")
+                        {
+                            Add2markerTypVariantsList(NodeWireCrosssection, WireVariants.Wire0_08);
                         }
                         else if (NodeWireCrosssection.Name == "Wire_Crosssection_0_14")
                         {

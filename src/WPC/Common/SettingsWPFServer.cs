@@ -93,7 +93,7 @@ namespace WPC.Common
                 // mutex, and the release at the end then throws and is swallowed.
                 Settings._IniReadWirteMutex.WaitOne(1000);
 
-                IniFile myIni = new IniFile(this.Path + "\\data\\Setting.ini");
+                IniFile myIni = new IniFile(this.Path + "\\Data\\setting.ini");
                 this.MariaDBPw = myIni.IniReadValue("MariaSQL", "password");
                 this.MariaDBUser = myIni.IniReadValue("MariaSQL", "user");
                 this.DBServerName = myIni.IniReadValue("MariaSQL", "ServerName");
@@ -441,7 +441,7 @@ namespace WPC.Common
         {
             Settings._IniReadWirteMutex.WaitOne(1000);
 
-            IniFile myIni = new IniFile(this.Path + "\\data\\Setting.ini");
+            IniFile myIni = new IniFile(this.Path + "\\Data\\setting.ini");
             myIni.IniWriteValue("Filter", "WireLength", this.KabelLaenge);
             myIni.IniWriteValue("Filter", "WireColor", this.KabelFarbe);
             myIni.IniWriteValue("Filter", "Buendel", this.Buendel);
@@ -776,7 +776,7 @@ namespace WPC.Common
         {
             bool iRet = true;
             this.DHCPStartIP = startIP;
-            IniFile myIni = new IniFile(this.Path + "\\data\\Setting.ini");
+            IniFile myIni = new IniFile(this.Path + "\\Data\\setting.ini");
             myIni.IniWriteValue("DHCP", "DHCPStartIP", startIP);
             myIni.IniWriteValue("DHCP", "USBChannel", iChannel.ToString());
             return iRet;

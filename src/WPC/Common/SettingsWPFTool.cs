@@ -50,7 +50,7 @@ namespace WPC.Common
             // ReleaseMutex in finally then throws, because this thread does not own the mutex.
             Settings._IniReadWirteMutex.WaitOne(1000);
 
-            IniFile INI = new IniFile(Path + "\\data\\Setting.ini");
+            IniFile INI = new IniFile(Path + "\\Data\\setting.ini");
 
             // The key is looked up exactly as written, including the trailing space.
             _sLogoFileName = INI.IniReadValue("Logo", "logoFileName ");
@@ -144,7 +144,7 @@ namespace WPC.Common
             // the exception it throws when the lock was never taken.
             Settings._IniReadWirteMutex.WaitOne(1000);
 
-            IniFile INI = new IniFile(Path + "\\data\\Setting.ini");
+            IniFile INI = new IniFile(Path + "\\Data\\setting.ini");
 
             INI.IniWriteValue("DefaultWire", "Typ_0_08", this.DefaultMarkerTyp0_08Wire);
 
@@ -221,13 +221,14 @@ namespace WPC.Common
 
         }
         /// <summary>
-        /// Full path of the logo under the data folder below the base path.
+        /// Full path of the logo under the data folder below the base path, with the platform's
+        /// separator (Bitmap hands the name to the native image library unmapped).
         /// </summary>
         public string logoFileName
         {
             get
             {
-                return Path + "\\data\\" + _sLogoFileName;
+                return (Path + "\\Data\\" + _sLogoFileName).Replace('\\', System.IO.Path.DirectorySeparatorChar);
             }
         }
 
