@@ -15,7 +15,7 @@ namespace MultiLang
     public class SelectLanguage
     {
         private static readonly string[] Cultures = { "de-DE", "en-US" };
-        private readonly IniFile _ini = new IniFile(Environment.GetEnvironmentVariable("public") + "\\WPC\\data\\Setting.ini");
+        private readonly IniFile _ini = new IniFile(Environment.GetEnvironmentVariable("public") + "\\WPC\\Data\\setting.ini");
 
         public void LoadSettingsAndShow(bool bShow)
         {

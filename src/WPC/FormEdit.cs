@@ -33,7 +33,7 @@ namespace WPC
         }
         #endregion
         private string[] _kabelEndBearbeitung = { Resources.keine, Resources.AEH, Resources.Abisolierung };
-        private XmlRulesReader _xRR = new XmlRulesReader("/WPC/data/rules_end-treatment_v3xml.xml");
+        private XmlRulesReader _xRR = new XmlRulesReader("/WPC/Data/rules_end-treatment_v3xml.xml");
         private UndoDataGridView _dataGridWireList;
         DataGridViewRow _dataGridWireListCurrentRow;
         private string[] _sCategrories = { Resources.Keine_Bearbeitung, Resources.AEH_Standard, Resources.stripping, Resources.AEH_OKK, Resources.AEH_twin, Resources.Insulated_ring_lug, Resources.Insulated_Fork_lug, Resources.Insulated_pin_lug, Resources.Insulated_flat_male_lug, Resources.Insulated_flat_female_lug };

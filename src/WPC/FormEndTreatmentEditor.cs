@@ -17,8 +17,8 @@ namespace WPC
         private FormDiviceList _fromDeviceListdlg;
         List<TreeNode> _standartNodesSource = new List<TreeNode>();
         List<TreeNode> _standartNodesTarget = new List<TreeNode>();
-        private string _filePath = _gsPathPublic + @"\data\rules_end-treatment_v3xml.xml";
-        private string _filePath_custom = _gsPathPublic + @"\data\rules_end-treatment_v3xml_custom.xml";
+        private string _filePath = _gsPathPublic + @"\Data\rules_end-treatment_v3xml.xml";
+        private string _filePath_custom = _gsPathPublic + @"\Data\rules_end-treatment_v3xml_custom.xml";
         private XDocument _xDocument;
         private Dictionary<XNode, List<XNode>> _crossSectionsDefaults = new Dictionary<XNode, List<XNode>>();
         private Dictionary<XNode, TreeNode> _mapXtoTreeNode = new Dictionary<XNode, TreeNode>();
@@ -673,12 +673,12 @@ namespace WPC
             // nodes but loses its colours, and the XML in memory still holds its default
             // attributes until the dialog is reopened.
             _crossSectionsDefaults.Clear();
-            string Filename = _gsPathPublic + @"\data\selected_nodes.txt";
+            string Filename = _gsPathPublic + @"\Data\selected_nodes.txt";
             if (File.Exists(Filename))
             {
                 File.Delete(Filename);
             }
-            Filename = _gsPathPublic + @"\data\selected_nodesTarget.txt";
+            Filename = _gsPathPublic + @"\Data\selected_nodesTarget.txt";
             if (File.Exists(Filename))
             {
                 File.Delete(Filename);

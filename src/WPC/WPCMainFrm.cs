@@ -238,8 +238,8 @@ namespace WPC
             if (!File.Exists(sDataPath + "setting.ini") && File.Exists(sDataPath + "WISetting.ini"))
                 File.Copy(sDataPath + "WISetting.ini", sDataPath + "setting.ini");
 
-            if (!File.Exists(sDataPath + "SettingM") && File.Exists(sDataPath + "WISettingM"))
-                File.Copy(sDataPath + "WISettingM", sDataPath + "SettingM");
+            if (!File.Exists(sDataPath + "settingM") && File.Exists(sDataPath + "WISettingM"))
+                File.Copy(sDataPath + "WISettingM", sDataPath + "settingM");
 
             // These paths carry no extension and are used exactly as written.
             _sMarkerSettingFileName = sDataPath + "settingM";
