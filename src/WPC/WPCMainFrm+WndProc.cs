@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using WI.Client;
 using WI.UndoDataGridView;
+using MultiLang;
 
 namespace WPC
 {

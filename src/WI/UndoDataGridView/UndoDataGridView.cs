@@ -41,6 +41,41 @@ namespace WI.UndoDataGridView
                 Restore(++_undoIndex);
         }
 
+        /// <summary>
+        /// Mono's grid sizes every column to its cells while a column is being added, before the
+        /// placeholder row has a cell for it, and throws. The columns are therefore added first and
+        /// sized afterwards, once the header texts are set (Mono does not size them itself then).
+        /// </summary>
+        protected override DataGridViewColumnCollection CreateColumnsInstance()
+        {
+            return new SizeAfterAddColumnCollection(this);
+        }
+
+        protected override void OnHandleCreated(System.EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (AutoSizeColumnsMode != DataGridViewAutoSizeColumnsMode.None)
+                AutoResizeColumns(AutoSizeColumnsMode);
+        }
+
+        private class SizeAfterAddColumnCollection : DataGridViewColumnCollection
+        {
+            private readonly DataGridView _grid;
+
+            public SizeAfterAddColumnCollection(DataGridView grid) : base(grid)
+            {
+                _grid = grid;
+            }
+
+            public override void AddRange(params DataGridViewColumn[] dataGridViewColumns)
+            {
+                DataGridViewAutoSizeColumnsMode mode = _grid.AutoSizeColumnsMode;
+                _grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+                base.AddRange(dataGridViewColumns);
+                _grid.AutoSizeColumnsMode = mode;
+            }
+        }
+
         private void Restore(int index)
         {
             Rows.Clear();
