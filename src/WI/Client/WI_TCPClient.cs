@@ -53,14 +53,12 @@ namespace WI.Client
     public delegate void OnGetServerMessage(int ID, string msg);
 
     /// <summary>
-    /// A received message text together with the socket it came from.
+    /// A received message text, handed to a form as the lParam of a window message.
     /// </summary>
     public struct TCPMessage
     {
 
         public string MsdTxt;
-
-        public Socket Client;
 
     }
 
