@@ -4,7 +4,11 @@
 set -euo pipefail
 dir="$(cd "$(dirname "$0")" && pwd)"
 dotnet build "$dir/src/WPC.csproj" -nologo -v q
-[ -d "$dir/run" ] || cp -r "$dir/data" "$dir/run"
+if [ ! -d "$dir/run" ]; then
+  cp -r "$dir/data" "$dir/run"
+  # The USB devices' addresses point at this machine (WPC machine stand-ins on 127.0.0.1-3).
+  sed -i 's/^IP\([123]\)=$/IP\1=127.0.0.\1/' "$dir/run/WPC/Data/WISetting.ini"
+fi
 export public="$dir/run" MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then
   exec mono "$dir/src/bin/Debug/net48/WPC.exe" "$@"
