@@ -844,7 +844,6 @@ namespace WPC
         }
         private void RbnBtnEplanImport_Click(object sender, EventArgs e)
         {
-            ShowPanel();
             // New() is asked only when real rows exist. Declining cancels the import.
             if (dataGridView.Rows.Count > 1 && !New())
             {
@@ -854,6 +853,7 @@ namespace WPC
             if(result == DialogResult.OK)
             {
                 string sFileName = openFileDialogeEPLAN.FileName;
+                ShowPanel();
                 ImportEplanFile(sFileName, false);
             }
         }
