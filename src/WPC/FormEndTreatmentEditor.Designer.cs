@@ -96,6 +96,7 @@ namespace WPC
             // 
             resources.ApplyResources(this.treeView1, "treeView1");
             this.treeView1.Name = "treeView1";
+            this.treeView1.ShowNodeToolTips = true;
             // 
             // btnSave
             // 

@@ -669,9 +669,8 @@ namespace WPC
 
         private void BtnReset_clicked(object sender, EventArgs e)
         {
-            // Only in-memory state and the two selection files are cleared; the tree keeps its
-            // nodes but loses its colours, and the XML in memory still holds its default
-            // attributes until the dialog is reopened.
+            // In-memory state and the two selection files are cleared; once the original is copied
+            // back, the tree is loaded again from it.
             _crossSectionsDefaults.Clear();
             string Filename = _gsPathPublic + @"\Data\selected_nodes.txt";
             if (File.Exists(Filename))
@@ -687,6 +686,9 @@ namespace WPC
             // The custom file is overwritten with the original, so the next load starts again from
             // the original rules.
             ResetCustomFileToOriginal();
+            _mapXtoTreeNode.Clear();
+            LoadXmlIntoTreeView();
+            MarkSelectedNodes();
         }
 
 
