@@ -17,13 +17,13 @@ namespace WPC
         private FormDiviceList _fromDeviceListdlg;
         List<TreeNode> _standartNodesSource = new List<TreeNode>();
         List<TreeNode> _standartNodesTarget = new List<TreeNode>();
-        private string _filePath = _gsPathPublic + @"\Data\rules_end-treatment_v3xml.xml";
-        private string _filePath_custom = _gsPathPublic + @"\Data\rules_end-treatment_v3xml_custom.xml";
+        private string _filePath => _gsPathPublic + @"\Data\rules_end-treatment_v3xml.xml";
+        private string _filePath_custom => _gsPathPublic + @"\Data\rules_end-treatment_v3xml_custom.xml";
         private XDocument _xDocument;
         private Dictionary<XNode, List<XNode>> _crossSectionsDefaults = new Dictionary<XNode, List<XNode>>();
         private Dictionary<XNode, TreeNode> _mapXtoTreeNode = new Dictionary<XNode, TreeNode>();
 
-        private static string _gsPathPublic = Environment.GetEnvironmentVariable("public") + "\\WPC";
+        private string _gsPathPublic = Environment.GetEnvironmentVariable("public") + "\\WPC";
 
         SettingsWPFTool _settings;
         private Dictionary<(XNode, string), List<XNode>> _treatmentDefaults = new Dictionary<(XNode, string), List<XNode>>();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using WPC.Properties;
@@ -23,9 +22,6 @@ namespace WPC.Tests
 
         public EndTreatmentEditorTests()
         {
-            // the editor reads %public% once a process into a static field; each test has its own copy
-            typeof(FormEndTreatmentEditor).GetField("_gsPathPublic", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, Environment.GetEnvironmentVariable("public") + "\\WPC");
             _editor = new FormEndTreatmentEditor(MainWindow.Get<FormDiviceList>(_frm, "_formDeviceListdlg"), _frm.Settings);
             _editor.Show();
             Application.DoEvents();
