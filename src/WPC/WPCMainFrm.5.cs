@@ -283,10 +283,10 @@ namespace WPC
                                 {
                                     if (_formComboboxdlg.Auswahl != null)
                                     {
-                                        // This keeps the text before the first blank. "0,50 mm²
-                                        // (AWG20)" gives "0,50" and the bare entry "0.08" gives
-                                        // "0.08".
-                                        string result = _formComboboxdlg.Auswahl.Split(' ')[0];
+                                        // This keeps the text before the first blank, with a point
+                                        // as the wire dialog stores it. "0,50 mm² (AWG20)" gives
+                                        // "0.50" and the bare entry "0.08" gives "0.08".
+                                        string result = _formComboboxdlg.Auswahl.Split(' ')[0].Replace(',', '.');
 
                                         string awg = "";
 
