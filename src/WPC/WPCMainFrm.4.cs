@@ -1017,7 +1017,7 @@ namespace WPC
          {
 
             // The tick count gives each export its own file name.
-            string sPath = System.IO.Path.GetTempPath() + "\\" + DateTime.Now.Ticks.ToString() + ".wmex";
+            string sPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), DateTime.Now.Ticks.ToString() + ".wmex");
             // File.Delete does not throw when the file does not exist.
             System.IO.File.Delete(sPath);
 
