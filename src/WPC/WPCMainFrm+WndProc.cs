@@ -142,11 +142,11 @@ namespace WPC
 
 
         /// <summary>
-        /// Closing here exits the whole application, not just this form.
+        /// Closing the main window ends the application; FormClosed saves the settings.
         /// </summary>
         private void PictureBox1_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            Close();
         }
 
         private void PictureBox2_Click(object sender, EventArgs e)
