@@ -12,7 +12,7 @@ namespace WPC.Tests
     /// </summary>
     public class ImportTests
     {
-        private static string Sample(string name)
+        internal static string Sample(string name)
         {
             string sDir = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(sDir, "Samples", name)))

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -70,12 +71,13 @@ namespace WPC.Tests
         /// <summary>
         /// Runs the action; each modal dialog that opens meanwhile is handed, in order, to the next
         /// answer, which closes it (set DialogResult, or click its OK button). Returns the texts
-        /// of the message boxes seen, so a test can check what the user was told.
+        /// of the message boxes seen, so a test can check what the user was told. Dialogs open
+        /// before the action are left to the caller, so an answer can itself answer a nested dialog.
         /// </summary>
         public static List<string> Answering(Action action, params Action<Form>[] answers)
         {
             var seen = new List<string>();
-            var handled = new HashSet<Form>();
+            var handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             int next = 0;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
