@@ -1012,7 +1012,7 @@ namespace WPC
                     this.Cursor = Cursors.Hand;
                     int hitIndex = hit.ColumnIndex;
                     // Set the display index of the dragged column to the hit column's display index
-                    dataGridView.Columns[_clickedDragColIndex].DisplayIndex = dataGridView.Columns[hitIndex].DisplayIndex;
+                    dataGridView.SetDisplayIndex(dataGridView.Columns[_clickedDragColIndex], dataGridView.Columns[hitIndex].DisplayIndex);
                 }
             }
         }

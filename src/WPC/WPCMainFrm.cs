@@ -294,7 +294,7 @@ namespace WPC
                 if (nCol >= Settings.DataGridViewDisplayIndex.Count)
                     break;
 
-                dataGridView.Columns[nCol].DisplayIndex = Settings.DataGridViewDisplayIndex[nCol];
+                dataGridView.SetDisplayIndex(dataGridView.Columns[nCol], Settings.DataGridViewDisplayIndex[nCol]);
             }
 
             timer1.Enabled = true;

@@ -130,11 +130,11 @@ namespace WPC.Tests
             WPCMainFrm frm = MainWindow.Open();
             Drag(frm, frm.DataView, 7, 0);
             int[] order = frm.DataView.Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex).ToArray();
-            Assert.True(order[7] < 7);
+            Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 0, 8 }, order.Take(9));
 
             MainWindow.Click(frm, "PictureBox1_Click");
             frm = MainWindow.Restart(frm);
-            Assert.Equal(order, frm.Settings.DataGridViewDisplayIndex);
+            Assert.Equal(order, frm.DataView.Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex));
             frm.Close();
         }
 

@@ -76,6 +76,25 @@ namespace WI.UndoDataGridView
             }
         }
 
+        /// <summary>
+        /// Moves the column to the display index, the columns between shifting by one place, as
+        /// DisplayIndex does under .NET. Mono instead sorts all columns by display index and then by
+        /// column index, so a column can land one place off; then each column is moved to the end
+        /// in the wanted order (Mono takes one past the last index for that).
+        /// </summary>
+        public void SetDisplayIndex(DataGridViewColumn column, int displayIndex)
+        {
+            List<DataGridViewColumn> order = Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
+            order.Remove(column);
+            order.Insert(displayIndex, column);
+            column.DisplayIndex = displayIndex;
+            if (order.Where((col, ii) => col.DisplayIndex != ii).Any())
+            {
+                foreach (DataGridViewColumn col in order)
+                    col.DisplayIndex = Columns.Count;
+            }
+        }
+
         private void Restore(int index)
         {
             Rows.Clear();
