@@ -54,7 +54,7 @@ namespace WPC.Tests
         public void SavedProjectOpensAgainWithAllColumnsAndEmbedsThePdf()
         {
             WPCMainFrm frm = MainWindow.Open();
-            string sDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WPC.Tests." + Guid.NewGuid().ToString("N"))).FullName;
+            string sDir = TestData.NewFolder();
             string sPdf = Path.Combine(sDir, "plan.pdf");
             File.WriteAllBytes(sPdf, new byte[] { 37, 80, 68, 70, 0, 255 });
             MainWindow.Get<TextBox>(frm, "txtBProjectName").Text = "Schrank 1";
@@ -107,7 +107,7 @@ namespace WPC.Tests
         public void ExportWritesTheWmexAndStartsThePrintTool()
         {
             WPCMainFrm frm = MainWindow.Open();
-            string sDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WPC.Tests." + Guid.NewGuid().ToString("N"))).FullName;
+            string sDir = TestData.NewFolder();
             string sTool = Path.Combine(sDir, "printtool.sh");
             string sMarker = Path.Combine(sDir, "ran");
             // The tool notes the file it was started with, once it found it.

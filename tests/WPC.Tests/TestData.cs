@@ -17,7 +17,7 @@ namespace WPC.Tests
             while (!Directory.Exists(Path.Combine(sDir, "data", "WPC", "Data")))
                 sDir = Path.GetDirectoryName(sDir.TrimEnd(Path.DirectorySeparatorChar));
             string sSource = Path.Combine(sDir, "data");
-            string sTarget = Path.Combine(Path.GetTempPath(), "WPC.Tests." + Guid.NewGuid().ToString("N"));
+            string sTarget = NewFolder();
             foreach (string sFile in Directory.GetFiles(sSource, "*", SearchOption.AllDirectories))
             {
                 string sCopy = sTarget + sFile.Substring(sSource.Length);
@@ -25,6 +25,14 @@ namespace WPC.Tests
                 File.Copy(sFile, sCopy);
             }
             return sTarget;
+        }
+
+        /// <summary>
+        /// A new empty folder under the temp path.
+        /// </summary>
+        public static string NewFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WPC.Tests." + Guid.NewGuid().ToString("N"))).FullName;
         }
     }
 }
