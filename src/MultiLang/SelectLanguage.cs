@@ -26,7 +26,7 @@ namespace MultiLang
                 {
                     dlg.Text = "Sprache / Language";
                     dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
-                    dlg.StartPosition = FormStartPosition.CenterParent;
+                    dlg.StartPosition = FormStartPosition.CenterScreen;
                     dlg.MinimizeBox = false;
                     dlg.MaximizeBox = false;
                     dlg.ClientSize = new Size(260, 50);

@@ -18,7 +18,7 @@ namespace WPC
         {
             Text = "Farbe";
             FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             MinimizeBox = false;
             MaximizeBox = false;
             ClientSize = new Size(260, 50);
