@@ -33,14 +33,14 @@ namespace WPC
                 dlg.ClientSize = new Size(460, 110);
 
                 Label lblFile = new Label();
-                lblFile.Text = "Datei in das Wire Processing Center übernehmen?\n" + file;
+                lblFile.Text = Properties.Resources.Datei_in_das_Wire_Processing_C + "\n" + file;
                 lblFile.Location = new Point(12, 12);
                 lblFile.Size = new Size(436, 48);
                 dlg.Controls.Add(lblFile);
 
                 Button btnImport = new Button();
                 btnImport.Name = "btnImport";
-                btnImport.Text = "Übernehmen";
+                btnImport.Text = Properties.Resources.Übernehmen;
                 btnImport.DialogResult = DialogResult.OK;
                 btnImport.Location = new Point(232, 72);
                 btnImport.Size = new Size(105, 26);
@@ -48,7 +48,7 @@ namespace WPC
 
                 Button btnClose = new Button();
                 btnClose.Name = "btnClose";
-                btnClose.Text = "Tool schließen";
+                btnClose.Text = Properties.Resources.Tool_schließen;
                 btnClose.DialogResult = DialogResult.Cancel;
                 btnClose.Location = new Point(343, 72);
                 btnClose.Size = new Size(105, 26);

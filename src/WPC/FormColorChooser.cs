@@ -16,7 +16,7 @@ namespace WPC
 
         public FormColorChooser()
         {
-            Text = "Farbe";
+            Text = Properties.Resources.Farbe;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
             MinimizeBox = false;

@@ -14,7 +14,7 @@ namespace WPC.Tests
         /// <summary>
         /// Adds a wire in FormEdit: the given length, 2 pieces, 1,50 mm², RD, AEH at the source, stripping at the target.
         /// </summary>
-        private static void AddWire(WPCMainFrm frm, string sLength)
+        internal static void AddWire(WPCMainFrm frm, string sLength)
         {
             MainWindow.Answering(() => MainWindow.Click(frm, "BtnAdd_Click"), MainWindow.Fill(form =>
             {

@@ -130,6 +130,11 @@ namespace WPC.Properties
             get { return ResourceManager.GetString("Das_Projekt_enthält_mindestens2", resourceCulture); }
         }
 
+        internal static string Datei_in_das_Wire_Processing_C
+        {
+            get { return ResourceManager.GetString("Datei_in_das_Wire_Processing_C", resourceCulture); }
+        }
+
         internal static string Die_Custom_Datei_wurde_erfolgr
         {
             get { return ResourceManager.GetString("Die_Custom_Datei_wurde_erfolgr", resourceCulture); }
@@ -183,6 +188,11 @@ namespace WPC.Properties
         internal static string Es_wurden_leider_keine_Geräte_
         {
             get { return ResourceManager.GetString("Es_wurden_leider_keine_Geräte_", resourceCulture); }
+        }
+
+        internal static string Farbe
+        {
+            get { return ResourceManager.GetString("Farbe", resourceCulture); }
         }
 
         internal static string Fehler_beim_Lesen_der_Datei
@@ -348,6 +358,16 @@ namespace WPC.Properties
         internal static string stripping
         {
             get { return ResourceManager.GetString("stripping", resourceCulture); }
+        }
+
+        internal static string Tool_schließen
+        {
+            get { return ResourceManager.GetString("Tool_schließen", resourceCulture); }
+        }
+
+        internal static string Übernehmen
+        {
+            get { return ResourceManager.GetString("Übernehmen", resourceCulture); }
         }
 
         internal static string USB_WPC_System_hinzufügen
