@@ -50,9 +50,9 @@ namespace WPC
                 //Draw the image
                 e.Graphics.DrawImage(_bmpLogo, -1, -1);
 
-                var ft = new Font("Arial", 16);
+                using var ft = new Font("Arial", 16);
                
-                var brxBrush = new SolidBrush(Color.Black);
+                using var brxBrush = new SolidBrush(Color.Black);
 
                 //Draw the text
                 this.MakeHeader(e.Graphics);
@@ -64,11 +64,11 @@ namespace WPC
         {
             var strHeader = this._headerText;
 
-            Font fontHeader = new Font("Arial", 10);
+            using Font fontHeader = new Font("Arial", 10);
 
-            SolidBrush brxBrush = new SolidBrush(Color.DarkGray);
+            using SolidBrush brxBrush = new SolidBrush(Color.DarkGray);
 
-            Size sise = TextRenderer.MeasureText(_headerText, new Font("Arial", 10));
+            Size sise = TextRenderer.MeasureText(_headerText, fontHeader);
 
             // Centred on the full window width. The title is not drawn at widths of 580 or less.
             float x = (this.Width - sise.Width)/2 ;
@@ -77,7 +77,7 @@ namespace WPC
             float h = sise.Height;
             RectangleF rect = new RectangleF(x, y, w, h);
 
-            var pen = new Pen(Color.Black);
+            using var pen = new Pen(Color.Black);
             //Draw the text
             if (this.Width > 580)
             {
@@ -109,8 +109,9 @@ namespace WPC
             if (m.Msg == 0x84) // NCHITTEST   
             {
                 // LParam packs screen coordinates into its low and high words, and Point(int)
-                // unpacks them.
-                var cursor = new Point(m.LParam.ToInt32());
+                // unpacks them. Only the low 32 bits count: a 64-bit LParam of negative
+                // coordinates does not fit ToInt32.
+                var cursor = new Point(unchecked((int)m.LParam.ToInt64()));
                 cursor = PointToClient(cursor);
                 if (cursor.Y < _cCaption)
                 {

@@ -172,8 +172,6 @@ namespace WPC
         {
             dataGridView.DelUndoBuffer();
             bool bContinue = true;
-            txtBProjectName.Text = "";
-            txtBPdfFile.Text = "";
             // One row means only the placeholder is left, so there is nothing to confirm or clear.
             if (dataGridView.Rows.Count > 1)
             {
@@ -188,6 +186,11 @@ namespace WPC
                     dataGridView.Rows.Clear();
                     _bProjectChanged = false;
                 }
+            }
+            if (bContinue)
+            {
+                txtBProjectName.Text = "";
+                txtBPdfFile.Text = "";
             }
             cmbUserFilter.SelectedIndex = 0;
             // Callers use false as "user declined", for example the import that must not continue
@@ -429,21 +432,21 @@ namespace WPC
                                 List<XElement> nodesSource = _wireCrossSectionManager.GetDefaultNodesForTreatment(Col09, sTreatmentSource);
                                 List<XElement> nodesTarget = _wireCrossSectionManager.GetDefaultNodesForTreatment(Col09, sTreatmentTarget);
                                                                 
-                                if (nodesSource.Count > 0)
+                                // The source side accepts default markers "0" and "2", the
+                                // target side "1" and "2". A node marked "2" therefore serves
+                                // as the default for both ends.
+                                XElement defaultNode = nodesSource.FirstOrDefault(element => element.Attribute("default")?.Value == "0" ||
+                                element.Attribute("default")?.Value == "2");
+                                if (defaultNode != null)
                                 {
-                                    // The source side accepts default markers "0" and "2", the
-                                    // target side "1" and "2". A node marked "2" therefore serves
-                                    // as the default for both ends.
-                                    XElement defaultNode = nodesSource.FirstOrDefault(element => element.Attribute("default")?.Value == "0" ||
-                                    element.Attribute("default")?.Value == "2");
                                     // Each case fills only fields that are still empty, so values
                                     // stored in the file always win over catalogue defaults.
                                     switch (sTreatmentSource)
                                     {
                                         case "none":
                                             {
-                                                if (Col23 == "")
-                                                    Col23 = "0";
+                                                if (Col24 == "")
+                                                    Col24 = "0";
                                                 if (Col28 == "")
                                                     Col28 = "0";
                                                 if (Col48 == "")
@@ -453,10 +456,10 @@ namespace WPC
                                         case "Stripping":
                                             {
                                                 //Abisolierlänge Source
-                                                if (Col23 == "")
-                                                    Col23 = defaultNode.Value.Replace(" ", "");
-                                                if (Col27 == "")
-                                                    Col27 = "0";
+                                                if (Col24 == "")
+                                                    Col24 = defaultNode.Value.Replace(" ", "");
+                                                if (Col28 == "")
+                                                    Col28 = "0";
                                                 if (Col48 == "")
                                                     Col48 = "0";
                                             }
@@ -474,8 +477,8 @@ namespace WPC
                                                 else
                                                 {
                                                     //Crimp setzen
-                                                    if (Col23 == "")
-                                                        Col23 = defaultNode.Value.ToString().Replace(" ", "");
+                                                    if (Col24 == "")
+                                                        Col24 = defaultNode.Value.ToString().Replace(" ", "");
                                                     if (Col48 == "")
                                                         Col48 = "0";
                                                 }
@@ -485,24 +488,24 @@ namespace WPC
                                                 string sParentValue = defaultNode.Parent.Attribute("value").Value.Replace(" ", "");
                                                 if (sParentName.Contains("Abisolierlaenge"))
                                                 {
-                                                    if (Col23 == "")
-                                                        Col23 = sParentValue;
+                                                    if (Col24 == "")
+                                                        Col24 = sParentValue;
                                                 }
                                                 else
                                                 {
-                                                    if (Col27 == "")
-                                                        Col27 = sParentValue;
+                                                    if (Col28 == "")
+                                                        Col28 = sParentValue;
                                                 }
                                             }
                                             break;
                                     }
                                 }
 
-                                if (nodesTarget.Count > 0) 
+                                XElement defaultNodeTarget = nodesTarget.FirstOrDefault(element => 
+                                element.Attribute("default")?.Value == "1" ||
+                                element.Attribute("default")?.Value == "2");
+                                if (defaultNodeTarget != null) 
                                 {
-                                    XElement defaultNode = nodesTarget.FirstOrDefault(element => 
-                                    element.Attribute("default")?.Value == "1" ||
-                                    element.Attribute("default")?.Value == "2");
                                     switch (sTreatmentTarget)
                                     {
                                         case "none":
@@ -519,7 +522,7 @@ namespace WPC
                                             {
                                                 //Abisolierlänge Target
                                                 if (Col46 == "")
-                                                    Col46 = defaultNode.Value.Replace(" ", "");
+                                                    Col46 = defaultNodeTarget.Value.Replace(" ", "");
                                                 if (Col47 == "")
                                                     Col47 = "0";
                                                 if (Col49 == "")
@@ -528,24 +531,24 @@ namespace WPC
                                             break;
                                         default:
                                             {
-                                                if (defaultNode.Name?.ToString()?.Contains("Dimensions") == true)
+                                                if (defaultNodeTarget.Name?.ToString()?.Contains("Dimensions") == true)
                                                 {
                                                     //Dimension setzen
                                                     if (Col49 == "")
-                                                        Col49 = defaultNode?.Value.ToString().Replace(" ", "");
+                                                        Col49 = defaultNodeTarget?.Value.ToString().Replace(" ", "");
                                                 }
                                                 else
                                                 {
                                                     //Crimp setzen
                                                     if (Col46 == "")
-                                                        Col46 = defaultNode.Value;
+                                                        Col46 = defaultNodeTarget.Value;
                                                     if (Col49 == "")
                                                         Col49 = "0";
                                                 }
 
                                                 //Heat Shrink falls notwendig
-                                                string sParentName = defaultNode.Parent?.Name?.ToString().Replace(" ","");
-                                                string sParentValue = defaultNode.Parent.Attribute("value").Value.Replace(" ", "");
+                                                string sParentName = defaultNodeTarget.Parent?.Name?.ToString().Replace(" ","");
+                                                string sParentValue = defaultNodeTarget.Parent.Attribute("value").Value.Replace(" ", "");
                                                 if (sParentName.Contains("Abisolierlaenge"))
                                                 {
                                                     if (Col46 == "")
@@ -579,7 +582,13 @@ namespace WPC
                         // baseline.
                         return;
                     }
+                    finally
+                    {
+                        Directory.Delete(tempDirectory, true);
+                    }
                 }
+                else
+                    MessageBox.Show(WPC.Properties.Resources.Fehler_beim_Lesen_der_Datei, "xmlError", MessageBoxButtons.OK);
                 // The undo buffer was cleared above. The loaded state becomes its first entry.
                 dataGridView.Add2UndoBuffer();
             }
@@ -770,8 +779,8 @@ namespace WPC
             try
             {
                 bool bOk = true;
-                // Any extraction failure turns into false, so the caller skips parsing without a
-                // message.
+                // Any extraction failure turns into false, so the caller skips parsing and shows
+                // the read error.
                 ZipFile.ExtractToDirectory(sZipFileName, TempDir);
                 return bOk;
             }

@@ -46,11 +46,6 @@ namespace WPC
                         // treated specially.
                         splittadern[i] = adern[i].Split(';');
                     }
-                    // The file is deleted right after reading and before any line is parsed. From
-                    // here on, its lines exist only in memory.
-                    if (deleteFileAfterImport)
-                        File.Delete(sAderFileName);
-
                     List<DataGridViewRow> addNewRows = new List<DataGridViewRow>();
 
                     // The bar's Value only goes up to Length - 1.
@@ -151,8 +146,8 @@ namespace WPC
                         // Länge der Adern
                         string tlength = splittadern[i][7];// Länge
                         int multiplier = 1;
-                        // "cm" and "dm" must be tested before "m", because both contain "m" and
-                        // would otherwise be read as metres. IndexOf > 0 needs at least one
+                        // "cm", "dm" and "km" must be tested before "m", because all contain "m"
+                        // and would otherwise be read as metres. IndexOf > 0 needs at least one
                         // character before the unit, so "m5" matches nothing. A value with no
                         // recognised unit leaves sSrcLength empty. Example: "12 cm" becomes "12",
                         // times 10, giving "120".
@@ -174,16 +169,16 @@ namespace WPC
                             sSrcLength = tlength.Replace("dm", "");
                             sSrcLength = (Glob.ToDouble(sSrcLength.Trim()) * multiplier).ToString();
                         }
-                        else if (tlength.IndexOf("m") > 0)
-                        {
-                            multiplier = 1000;
-                            sSrcLength = tlength.Replace("m", "");
-                            sSrcLength = (Glob.ToDouble(sSrcLength.Trim()) * multiplier).ToString();
-                        }
                         else if (tlength.IndexOf("km") > 0)
                         {
                             multiplier = 1000000;
                             sSrcLength = tlength.Replace("km", "");
+                            sSrcLength = (Glob.ToDouble(sSrcLength.Trim()) * multiplier).ToString();
+                        }
+                        else if (tlength.IndexOf("m") > 0)
+                        {
+                            multiplier = 1000;
+                            sSrcLength = tlength.Replace("m", "");
                             sSrcLength = (Glob.ToDouble(sSrcLength.Trim()) * multiplier).ToString();
                         }
                         // Every imported wire gets "1" in cell 7, replacing the "0" set when the
@@ -318,11 +313,11 @@ namespace WPC
                                     }
                                 case FormBeschriftung.BeschrifungsTyp.Potenzial:
                                     {
-                                        if (!string.IsNullOrEmpty(sWireType))
-                                            sSrcM += sTrennzeichen + sWireType;
+                                        if (!string.IsNullOrEmpty(sPotential))
+                                            sSrcM += sTrennzeichen + sPotential;
 
-                                        if (!string.IsNullOrEmpty(sProject))
-                                            sDestM += sTrennzeichen + sProject;
+                                        if (!string.IsNullOrEmpty(sPotential))
+                                            sDestM += sTrennzeichen + sPotential;
                                         break;
                                     }
                                 case FormBeschriftung.BeschrifungsTyp.NameDesZielanschlusses:
@@ -475,16 +470,15 @@ namespace WPC
 
                             List<XElement> tDesttreatmentsList = _wireCrossSectionManager.GetDefaultNodesForTreatment(sCrossSection, temp_DestCC);
 
+                            // Source defaults are the elements marked "0" or "2", and
+                            // destination defaults are the ones marked "1" or "2". A "2"
+                            // therefore applies to both ends. An end without such an element
+                            // gets no defaults.
+                            XElement tSrcWiretreatmentsDefault = tSrctreatmentsList.FirstOrDefault(element =>
+                            element.Attribute("default")?.Value == "0" || element.Attribute("default")?.Value == "2");
                             // Prüft ob wir ein Wert bestimmt haben 
-                            if (tSrctreatmentsList.Count > 0)
+                            if (tSrcWiretreatmentsDefault != null)
                             {
-                                // Source defaults are the elements marked "0" or "2", and
-                                // destination defaults are the ones marked "1" or "2". A "2"
-                                // therefore applies to both ends. Unless the category is "none",
-                                // the list must contain such an element, because the cases below
-                                // dereference the result without a null check.
-                                XElement tSrcWiretreatmentsDefault = tSrctreatmentsList.FirstOrDefault(element =>
-                                element.Attribute("default")?.Value == "0" || element.Attribute("default")?.Value == "2");
 
                                 // Check if the value is null or empty, set default value if needed
                                 switch (temp_SrcCC)
@@ -571,12 +565,13 @@ namespace WPC
                                         }
                                         break;
                                 }
+                            }
 
+                                XElement tDestWiretreatmentsDefault = tDesttreatmentsList.FirstOrDefault(element =>
+                                element.Attribute("default")?.Value == "1" || element.Attribute("default")?.Value == "2");
                                 // Prüft ob wir einen Destinatioswert haben
-                                if (tDesttreatmentsList.Count > 0)
+                                if (tDestWiretreatmentsDefault != null)
                                 {
-                                    XElement tDestWiretreatmentsDefault = tDesttreatmentsList.FirstOrDefault(element =>
-                                    element.Attribute("default")?.Value == "1" || element.Attribute("default")?.Value == "2");
 
                                     // Check if the value is null or empty, set default value if needed
                                     switch (temp_DestCC)
@@ -659,7 +654,6 @@ namespace WPC
                                             break;
                                     }
                                 }
-                            }
 
                             // Cell 26 ends as "0" whatever was assigned to it earlier.
                             tdataGridRow.Cells[26].Value = "0";
@@ -673,6 +667,10 @@ namespace WPC
                     // All rows are added in one call after the loop, so the grid shows nothing of
                     // the file until every line has been parsed.
                     dataGridView.Rows.AddRange(addNewRows.ToArray());
+                    // The file is deleted only once every line was parsed, so a line that stops
+                    // the import leaves the file in place.
+                    if (deleteFileAfterImport)
+                        File.Delete(sAderFileName);
                 }
                 else
                 {

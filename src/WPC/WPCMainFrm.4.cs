@@ -114,18 +114,15 @@ namespace WPC
                   var processingStepsLeft = _wireCrossSectionManager.GetDefaultNodesForTreatment(spalten[8], qCat);
                   var processingStepsRight = _wireCrossSectionManager.GetDefaultNodesForTreatment(spalten[8], zCat);
 
-                  XElement matchingElementLeft;
+                  // The left end takes the first node whose default attribute is "0" or "2",
+                  // and the right end below takes "1" or "2", so a "2" node serves both ends.
+                  XElement matchingElementLeft = processingStepsLeft.FirstOrDefault(element => element.Attribute("default")?.Value == "0" || element.Attribute("default")?.Value == "2");
 
 
-                  // The CSV path skips an end with no default nodes entirely, even for "none". The
-                  // E3 import still zero-fills "none" ends.
-                  if (processingStepsLeft.Count > 0)
+                  // The CSV path skips an end with no default node for it entirely, even for
+                  // "none". The E3 import still zero-fills "none" ends.
+                  if (matchingElementLeft != null)
                   {
-                     // The left end takes the first node whose default attribute is "0" or "2",
-                     // and the right end below takes "1" or "2", so a "2" node serves both ends.
-                     // With no such node the result is null, and only the "none" case runs without
-                     // it.
-                     matchingElementLeft = processingStepsLeft.FirstOrDefault(element => element.Attribute("default")?.Value == "0" || element.Attribute("default")?.Value == "2");
 
                      // Fields are only filled when blank, so any value from the file outranks the
                      // defaults set here.
@@ -200,9 +197,9 @@ namespace WPC
 
                   }
 
-                  if (processingStepsRight.Count > 0)
+                  var matchingElementRight = processingStepsRight.FirstOrDefault(element => element.Attribute("default")?.Value == "1" || element.Attribute("default")?.Value == "2");
+                  if (matchingElementRight != null)
                   {
-                     var matchingElementRight = processingStepsRight.FirstOrDefault(element => element.Attribute("default")?.Value == "1" || element.Attribute("default")?.Value == "2");
 
                      switch (zCat)
                      {
@@ -510,13 +507,14 @@ namespace WPC
 
 
                      // These are substring tests in a fixed order, and the first hit wins, so
-                     // moving a branch can change which marker a value gets. No hit leaves the
-                     // marker empty.
+                     // moving a branch can change which marker a value gets. A plain "1" is
+                     // compared whole and 6 mm² is tested with StartsWith, so that 0.14, 10.0 and
+                     // 16.0 reach their own branches. No hit leaves the marker empty.
                      if (lst[8].Contains("2.5"))
                         sMarker = Settings.DefaultMarkerTyp2_50Wire;
                      else if (lst[8].Contains("1.5"))
                         sMarker = Settings.DefaultMarkerTyp1_50Wire;
-                     else if (lst[8].Contains("1.0") || lst[8].Contains("1"))
+                     else if (lst[8].Contains("1.0") || lst[8] == "1")
                         sMarker = Settings.DefaultMarkerTyp1_00Wire;
                      else if (lst[8].Contains("0.75"))
                         sMarker = Settings.DefaultMarkerTyp0_75Wire;
@@ -532,7 +530,7 @@ namespace WPC
                         sMarker = Settings.DefaultMarkerTyp0_34Wire;
                      else if (lst[8].Contains("4.0"))
                         sMarker = Settings.DefaultMarkerTyp4_00Wire;
-                     else if (lst[8].Contains("6.0"))
+                     else if (lst[8].StartsWith("6.0"))
                         sMarker = Settings.DefaultMarkerTyp6_00Wire;
                      else if (lst[8].Contains("10.0"))
                         sMarker = Settings.DefaultMarkerTyp10_00Wire;
@@ -581,12 +579,12 @@ namespace WPC
                      var processingStepsLeft = _wireCrossSectionManager.GetDefaultNodesForTreatment(sWireGauage, qCat);
                      var processingStepsRight = _wireCrossSectionManager.GetDefaultNodesForTreatment(sWireGauage, zCat);
 
-                     // Unlike the CSV import, a "none" end is zero-filled even when no default
-                     // nodes were found.
-                     if (processingStepsLeft.Count > 0 || qCat == "none")
-                     {
+                     XElement matchingElementLeft = processingStepsLeft.FirstOrDefault(element => element.Attribute("default")?.Value == "0" || element.Attribute("default")?.Value == "2");
 
-                        XElement matchingElementLeft = processingStepsLeft.FirstOrDefault(element => element.Attribute("default")?.Value == "0" || element.Attribute("default")?.Value == "2");
+                     // Unlike the CSV import, a "none" end is zero-filled even when no default
+                     // node was found for it.
+                     if (matchingElementLeft != null || qCat == "none")
+                     {
 
                         switch (qCat)
                         {
@@ -654,9 +652,9 @@ namespace WPC
                      }
 
 
-                     if (processingStepsRight.Count > 0 || zCat == "none")
+                     var matchingElementRight = processingStepsRight.FirstOrDefault(element => element.Attribute("default")?.Value == "1" || element.Attribute("default")?.Value == "2");
+                     if (matchingElementRight != null || zCat == "none")
                      {
-                        var matchingElementRight = processingStepsRight.FirstOrDefault(element => element.Attribute("default")?.Value == "1" || element.Attribute("default")?.Value == "2");
 
                         switch (zCat)
                         {
@@ -1037,10 +1035,10 @@ namespace WPC
       /// </summary>
       public static void MPrintProStarten(string sPrintToolPath, string sArguments)
       {
-         ProcessStartInfo prInfo = new ProcessStartInfo();
+         ProcessStartInfo prInfo = new ProcessStartInfo(sPrintToolPath, sArguments);
          prInfo.WindowStyle = ProcessWindowStyle.Maximized;
 
-         Process.Start(sPrintToolPath, sArguments);
+         Process.Start(prInfo);
       }
 
       #endregion

@@ -180,6 +180,7 @@ namespace WPC
             if (dataGridView.SelectedRows.Count > 0)
             {
 
+                _formColorComboboxdlg?.Dispose();
                 _formColorComboboxdlg = new FormColorChooser();
 
                 if (_formColorComboboxdlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -340,7 +341,7 @@ namespace WPC
                 {
                     values.Add(i.ToString());
                 }
-                FormCombobox formComboboxdlg = new FormCombobox(Properties.Resources.Anzahl_anpassen, values);
+                using FormCombobox formComboboxdlg = new FormCombobox(Properties.Resources.Anzahl_anpassen, values);
 
                 if (formComboboxdlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
@@ -463,7 +464,7 @@ namespace WPC
 
         private void RbbEndTreatment_click(object sender, EventArgs e)
         {
-            FormEndTreatmentEditor formEndTreatmentEditor = new FormEndTreatmentEditor(_formDeviceListdlg, Settings);
+            using FormEndTreatmentEditor formEndTreatmentEditor = new FormEndTreatmentEditor(_formDeviceListdlg, Settings);
             // Manual start position is required for the Location set next to take effect. The
             // editor then opens modally at the main window's top-left corner.
             formEndTreatmentEditor.StartPosition = FormStartPosition.Manual;

@@ -44,6 +44,12 @@ namespace WPC.Tests
             Assert.Equal(new[] { "5", "M4", "6", "M4", "6" }, new[] { r[24], r[47], r[23], r[48], r[45] });
             // lengths given in m, mm, cm and dm
             Assert.Equal(new[] { "1500", "250", "450", "800" }, Enumerable.Range(0, 4).Select(i => Row(frm, i)[6]));
+
+            // the source's treatment has a default for the target only: the target still gets its own
+            TestData.MarkDefaults("AEH_Standard", "1");
+            frm = MainWindow.Restart(frm);
+            MainWindow.Call(frm, "ImportEplanFile", Sample("eplan.txt"), false);
+            Assert.Equal("10", Row(frm, 0)[45]);
             frm.Close();
         }
 
@@ -74,6 +80,14 @@ namespace WPC.Tests
                 new[] { r[4], r[6], r[7], r[8], r[9], r[11], r[19], r[20], r[22], r[28] });
             Assert.Equal(new[] { "W0012", "24V", "K2", "X2", "B1" }, new[] { r[30], r[31], r[32], r[33], r[34] });
             Assert.Equal(new[] { "2", "1", "10", "0", "10", "8" }, new[] { r[24], r[25], r[23], r[27], r[45], r[46] });
+            // 16 mm² gets its own marker type, not the one of 1 mm² or 6 mm²
+            Assert.Equal("1050100000 Sleeve 6/10", Row(frm, 1)[20]);
+
+            // the target's treatment has a default for the source only: the source still gets its own
+            TestData.MarkDefaults("AEH_Standard", "0");
+            frm = MainWindow.Restart(frm);
+            MainWindow.Answering(() => MainWindow.Call(frm, "ImportE3", Sample("sample.e3wpc")));
+            Assert.Equal("10", Row(frm, 0)[23]);
             frm.Close();
         }
 
@@ -93,6 +107,14 @@ namespace WPC.Tests
             // a stripping length from the file outranks the rule; ring lug source, none target
             r = Row(frm, 1);
             Assert.Equal(new[] { "12", "0", "M4", "0", "0", "0" }, new[] { r[23], r[27], r[47], r[45], r[46], r[48] });
+
+            // the source's treatment has a default for the target only: the target still gets its own
+            TestData.MarkDefaults("AEH_Standard", "1");
+            frm = MainWindow.Restart(frm);
+            MainWindow.Get<OpenFileDialog>(frm, "openFileDialogWPC").FileName = Sample("sample.csv");
+            MainWindow.Answering(() => MainWindow.Call(MainWindow.Get<RibbonButton>(frm, "ribbonButton4"), "RaiseClick"),
+                f => f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick());
+            Assert.Equal("10", Row(frm, 0)[45]);
             frm.Close();
         }
 
@@ -104,6 +126,17 @@ namespace WPC.Tests
             Assert.Equal(CAEImport.WPCBehaviorAfterImport.ImportIntoWPCTool, result);
             MainWindow.Answering(() => result = CAEImport.StartCAEImportDlg("a.e3wpc", CAEImport.CAETyp.E3), MainWindow.Fill(f => { }, "btnClose"));
             Assert.Equal(CAEImport.WPCBehaviorAfterImport.CloseWPCTool, result);
+
+            // the export is deleted once imported, but kept when a line stops the import
+            string sFile = Path.Combine(TestData.NewFolder(), "eplan.txt");
+            File.Copy(Sample("eplan.txt"), sFile);
+            WPCMainFrm frm = MainWindow.Open();
+            MainWindow.Call(frm, "ImportEplanFile", sFile, true);
+            Assert.False(File.Exists(sFile));
+            File.WriteAllLines(sFile, File.ReadAllLines(Sample("eplan.txt")).Concat(new[] { "5;=A1;=ANL" }));
+            Assert.Throws<IndexOutOfRangeException>(() => MainWindow.Call(frm, "ImportEplanFile", sFile, true));
+            Assert.True(File.Exists(sFile));
+            frm.Close();
         }
 
         [Fact]
@@ -113,12 +146,12 @@ namespace WPC.Tests
             FormBeschriftung dlg = MainWindow.Get<FormBeschriftung>(frm, "_formBeschriftungdlg");
             ListBox pattern = MainWindow.Find<ListBox>(dlg, "lstBAusgewaehlteMerkmale");
             pattern.Items.Clear();
-            pattern.Items.AddRange(new object[] { "Einbauort", "BMK", "Trennzeichen [:]", "Untergeordnetes BMK" });
+            pattern.Items.AddRange(new object[] { "Einbauort", "BMK", "Trennzeichen [:]", "Untergeordnetes BMK", "Trennzeichen [/]", "Potenzial" });
             MainWindow.Find<CheckBox>(dlg, "ckbZiel").Checked = false;
             MainWindow.Call(frm, "ImportEplanFile", Sample("eplan.txt"), false);
 
             string[] r = Row(frm, 0);
-            Assert.Equal(new[] { "+E1-K1:13", null, "1" }, new[] { r[11], r[19], r[22] });
+            Assert.Equal(new[] { "+E1-K1:13/L1", null, "1" }, new[] { r[11], r[19], r[22] });
             frm.Close();
         }
     }

@@ -60,7 +60,11 @@ namespace WPC.Tests
             MainWindow.Get<TextBox>(frm, "txtBProjectName").Text = "Schrank 1";
             MainWindow.Get<TextBox>(frm, "txtBPdfFile").Text = sPdf;
             frm.DataView.Rows.Add(Wire("a"));
-            frm.DataView.Rows.Add(Wire("b"));
+            // no marker count, stripping at the source: the count stays empty
+            object[] wire = Wire("b");
+            wire[22] = "";
+            wire[24] = "2";
+            frm.DataView.Rows.Add(wire);
             string[][] saved = { Cells(frm.DataView.Rows[0]), Cells(frm.DataView.Rows[1]) };
             string sFile = Path.Combine(sDir, "projekt.wpc");
 
@@ -71,9 +75,12 @@ namespace WPC.Tests
             xml.Load(Directory.GetFiles(sUnzipped).Single());
             Assert.Equal(Convert.ToBase64String(File.ReadAllBytes(sPdf)), xml.DocumentElement.GetAttribute("pdfData"));
 
+            // rules whose default for the source's treatment is marked for the target only
+            TestData.MarkDefaults("AEH_Standard", "1");
+            frm = MainWindow.Restart(frm);
             MainWindow.Click(frm, "RbbNew_Click");
             Assert.Equal(1, frm.DataView.Rows.Count);
-            MainWindow.Call(frm, "OpenThisFile", sFile);
+            MainWindow.Answering(() => MainWindow.Call(frm, "OpenThisFile", sFile));
             Assert.Equal(3, frm.DataView.Rows.Count);
             Assert.Equal(saved[0], Cells(frm.DataView.Rows[0]));
             Assert.Equal(saved[1], Cells(frm.DataView.Rows[1]));
