@@ -956,14 +956,13 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                         // and the values from the last pass remain.
                         List<XElement> defaultNodes = _wireCrossSectionManager.GetDefaultNodesForTreatment(tbWireCrosssection.Text, sTemp);
 
-                        if (defaultNodes.Count > 0)
+                        // The default attribute tells which end a default belongs to: "1"
+                        // marks the target end and "2" marks both ends. The source handler
+                        // accepts "0" and "2".
+                        XElement defaultNode = defaultNodes.FirstOrDefault(element => element.Attribute("default")?.Value == "1" || element.Attribute("default")?.Value == "2");
+
+                        if (defaultNode != null)
                         {
-
-                            // The default attribute tells which end a default belongs to: "1"
-                            // marks the target end and "2" marks both ends. The source handler
-                            // accepts "0" and "2".
-                            XElement defaultNode = defaultNodes.FirstOrDefault(element => element.Attribute("default")?.Value == "1" || element.Attribute("default")?.Value == "2");
-
                             switch (sTemp)
                             {
                                 case "none":
@@ -1014,7 +1013,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                         }
                         else
                         {
-                            // Without rule defaults, the first offered entry of each list is used.
+                            // Without a rule default for this end, the first offered entry of each list is used.
                             if (tbCrimpLengthTarget.Items.Count > 0)
                             {
                                 tbCrimpLengthTarget.SelectedIndex = 0;
@@ -1128,11 +1127,11 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                     string sTemp = Enum.GetName(typeof(eCategories), Array.IndexOf(_sCategrories, tbWireEndSource.Text));
                     List<XElement> defaultNodes = _wireCrossSectionManager.GetDefaultNodesForTreatment(tbWireCrosssection.Text, sTemp);
 
-                    if (defaultNodes.Count > 0) {
+                    // For the source end, defaults marked "0" (source only) or "2" (both ends)
+                    // apply.
+                    XElement defaultNode = defaultNodes.FirstOrDefault(element => element.Attribute("default")?.Value == "0" || element.Attribute("default")?.Value == "2");
 
-                        // For the source end, defaults marked "0" (source only) or "2" (both ends)
-                        // apply.
-                        XElement defaultNode = defaultNodes.FirstOrDefault(element => element.Attribute("default")?.Value == "0" || element.Attribute("default")?.Value == "2");
+                    if (defaultNode != null) {
 
                         switch (sTemp)
                         {
@@ -1171,6 +1170,22 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                                     tbCrimpLengthSource.Text = sParentValue;
                                 }
                                 break;
+                        }
+                    }
+                    else
+                    {
+                        // Without a rule default for this end, the first offered entry of each list is used.
+                        if (tbCrimpLengthSource.Items.Count > 0)
+                        {
+                            tbCrimpLengthSource.SelectedIndex = 0;
+                        }
+                        if (tbStrippingLengthSource.Items.Count > 0)
+                        {
+                            tbStrippingLengthSource.SelectedIndex = 0;
+                        }
+                        if (tbDimensionSource.Items.Count > 0)
+                        {
+                            tbDimensionSource.SelectedIndex = 0;
                         }
                     }
                 }

@@ -348,7 +348,7 @@ namespace WPC
             {
                 // Clearing any existing mark first lets the user switch a node between source,
                 // target and combined without CheckDefaults rejecting it for its own old value.
-                if (_standartNodesSource.Contains(treeView1.SelectedNode) || _standartNodesTarget.Contains(treeView1.SelectedNode))
+                if (_standartNodesSource.Contains(treeView1.SelectedNode) || _standartNodesTarget.Contains(treeView1.SelectedNode) || ((XElement)GetXNodeByTreeNode(treeView1.SelectedNode)).Attribute("default") != null)
                 {
                     RemoveStandard_Click(treeView1.SelectedNode, null);
                 }
@@ -460,7 +460,7 @@ namespace WPC
         {
             if (treeView1.SelectedNode != null)
             {
-                if (_standartNodesSource.Contains(treeView1.SelectedNode) || _standartNodesTarget.Contains(treeView1.SelectedNode))
+                if (_standartNodesSource.Contains(treeView1.SelectedNode) || _standartNodesTarget.Contains(treeView1.SelectedNode) || ((XElement)GetXNodeByTreeNode(treeView1.SelectedNode)).Attribute("default") != null)
                 {
                     RemoveStandard_Click(treeView1.SelectedNode, null);
                 }
@@ -568,6 +568,11 @@ namespace WPC
         {
             // The XDocument is copied through a reader into an XmlDocument because the send dialog
             // takes an XmlDocument; the dialog gets the current in-memory rules, not the file.
+            // After a failed load there are no rules to send.
+            if (_xDocument == null)
+            {
+                return;
+            }
             XmlReader xmlReader = _xDocument.CreateReader();
 
             // Ein neues XmlDocument erstellen
@@ -909,7 +914,7 @@ namespace WPC
         {
             if (treeView1.SelectedNode != null)
             {
-                if (_standartNodesSource.Contains(treeView1.SelectedNode) || _standartNodesTarget.Contains(treeView1.SelectedNode))
+                if (_standartNodesSource.Contains(treeView1.SelectedNode) || _standartNodesTarget.Contains(treeView1.SelectedNode) || ((XElement)GetXNodeByTreeNode(treeView1.SelectedNode)).Attribute("default") != null)
                 {
                     RemoveStandard_Click(treeView1.SelectedNode, null);
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using WPC.Properties;
 using Xunit;
 
@@ -51,6 +52,15 @@ namespace WPC.Tests
             }, "btnEditOK"));
             Assert.Equal(new object[] { "1500", "3", "1.50", "RD", "1", "5", "10", "12", "6", "M4" },
                 Cells(row, 6, 7, 8, 9, 24, 25, 27, 23, 45, 48));
+
+            // custom rules mark the 1,50 mm² defaults for the other end only (AEH target, stripping source): the first entry is taken
+            string sRules = Environment.GetEnvironmentVariable("public") + "/WPC/Data/rules_end-treatment_v3xml";
+            XDocument xRules = XDocument.Load(sRules + ".xml");
+            foreach (XElement x in xRules.Root.Element("Wire-Cross-Section_1_50").Descendants().Where(e => e.Attribute("default") != null))
+                x.SetAttributeValue("default", x.Parent.Name == "Stripping" ? "0" : "1");
+            xRules.Save(sRules + "_custom.xml");
+            AddWire(frm, "900");
+            Assert.Equal(new object[] { "900", "1", "2", "8" }, Cells(frm.DataView.Rows[1], 6, 24, 25, 45));
             frm.Close();
         }
 
