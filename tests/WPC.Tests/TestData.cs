@@ -29,13 +29,14 @@ namespace WPC.Tests
         }
 
         /// <summary>
-        /// Writes the custom rules beside the shipped ones in the data folder of %public%, with each
-        /// default of the treatment for 1.50 mm² marked for one end ("0" source, "1" target).
+        /// Writes the custom rules (from the shipped ones, or the custom ones already there) in the
+        /// data folder of %public%, with each default of the treatment for 1.50 mm² marked for one
+        /// end ("0" source, "1" target).
         /// </summary>
         public static void MarkDefaults(string sTreatment, string sMark)
         {
             string sRules = Environment.GetEnvironmentVariable("public") + "/WPC/Data/rules_end-treatment_v3xml";
-            XDocument rules = XDocument.Load(sRules + ".xml");
+            XDocument rules = XDocument.Load(sRules + (File.Exists(sRules + "_custom.xml") ? "_custom.xml" : ".xml"));
             foreach (XAttribute mark in rules.Root.Element("Wire-Cross-Section_1_50").Descendants(sTreatment).Descendants().Attributes("default"))
                 mark.Value = sMark;
             rules.Save(sRules + "_custom.xml");

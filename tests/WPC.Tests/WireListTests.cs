@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Linq;
 using WPC.Properties;
 using Xunit;
 
@@ -54,11 +53,8 @@ namespace WPC.Tests
                 Cells(row, 6, 7, 8, 9, 24, 25, 27, 23, 45, 48));
 
             // custom rules mark the 1,50 mm² defaults for the other end only (AEH target, stripping source): the first entry is taken
-            string sRules = Environment.GetEnvironmentVariable("public") + "/WPC/Data/rules_end-treatment_v3xml";
-            XDocument xRules = XDocument.Load(sRules + ".xml");
-            foreach (XElement x in xRules.Root.Element("Wire-Cross-Section_1_50").Descendants().Where(e => e.Attribute("default") != null))
-                x.SetAttributeValue("default", x.Parent.Name == "Stripping" ? "0" : "1");
-            xRules.Save(sRules + "_custom.xml");
+            TestData.MarkDefaults("AEH_Standard", "1");
+            TestData.MarkDefaults("Stripping", "0");
             AddWire(frm, "900");
             Assert.Equal(new object[] { "900", "1", "2", "8" }, Cells(frm.DataView.Rows[1], 6, 24, 25, 45));
             frm.Close();
