@@ -14,12 +14,12 @@ namespace WPC
     public partial class FormDiviceList : Form
     {
         /// <summary>
-        /// Opens the list dialog modally; the caller reads the chosen entries through the public
-        /// properties of a dialog it never sees, so this helper only reports OK or Cancel.
+        /// Opens the list dialog modally and hands it to the caller, who reads the chosen entries
+        /// through its public properties and disposes it.
         /// </summary>
-        public static DialogResult ShowDeviceListDialog(SettingsWPFTool _settings)
+        public static DialogResult ShowDeviceListDialog(SettingsWPFTool _settings, out FormDiviceList dlg)
         {
-            FormDiviceList dlg = new FormDiviceList(_settings);
+            dlg = new FormDiviceList(_settings);
 
             return dlg.ShowDialog();
         }
@@ -274,7 +274,8 @@ namespace WPC
                             ProcessStartInfo startInfo2 = new ProcessStartInfo("ipconfig");
                             startInfo2.Arguments = "/release \"" + networkInterface.Name.Replace("\"", "") + "\"";
                             startInfo2.WindowStyle = ProcessWindowStyle.Hidden;
-                            Process.Start(startInfo2).WaitForExit();
+                            using (Process process = Process.Start(startInfo2))
+                                process.WaitForExit();
                             break;
                         }
                     }
@@ -283,7 +284,8 @@ namespace WPC
                     // The renew goes to all adapters, not just the released one.
                     startInfo.Arguments = "/renew";
                     startInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                    Process.Start(startInfo).WaitForExit();
+                    using (Process process = Process.Start(startInfo))
+                        process.WaitForExit();
                     // Gives the renewed address time to settle before the second search; the UI is
                     // blocked for this whole time.
                     Thread.Sleep(5000);

@@ -112,10 +112,11 @@ namespace WPC
                         sIp = sTmp;
 
 
-                        _tcpConection2Server = new TCPConection2Server();
-                        // Convert.ToInt32 throws on a non-numeric port, and only the cursor reset
-                        // in finally runs then.
-                        if (!_tcpConection2Server.ConnectionTest2WPC(this.Handle, sIp, Convert.ToInt32(sPort)))
+                        // A non-numeric or empty port counts as a failed connection and leaves no
+                        // connection for the request timer.
+                        int iPort;
+                        _tcpConection2Server = int.TryParse(sPort, out iPort) ? new TCPConection2Server() : null;
+                        if (_tcpConection2Server == null || !_tcpConection2Server.ConnectionTest2WPC(this.Handle, sIp, iPort))
                         {
                             MessageBox.Show(Properties.Resources.Die_Verbindung_kann_nicht_herg, "WPC", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -201,11 +202,11 @@ namespace WPC
             {
                 if (DoRefresh(sValue))
                 {
+                    XElement xmlDoc = XElement.Parse(sValue);
                     this.lstVQueue.Items.Clear();
 
                     // iId is counted but never read here.
                     int iId = 1;
-                    XElement xmlDoc = XElement.Parse(sValue);
                     var projects = xmlDoc.Elements("Project");
                     foreach (var project in projects)
                     {

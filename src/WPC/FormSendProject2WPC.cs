@@ -36,16 +36,20 @@ namespace WPC
         private bool _project = true;
         public static DialogResult Show_DlgSendProject2WPC(FormDiviceList formDiviceList, XmlDocument doc, Settings _setting)
         {
-            FormSendProject2WPC dlg = new FormSendProject2WPC(formDiviceList, doc, _setting);
-            dlg.ShowDialog();
-            return dlg.DialogResult;
+            using (FormSendProject2WPC dlg = new FormSendProject2WPC(formDiviceList, doc, _setting))
+            {
+                dlg.ShowDialog();
+                return dlg.DialogResult;
+            }
         }
 
         public static DialogResult Show_DlgSendCustomEndTreatment2WPC(FormDiviceList formDiviceList, XmlDocument doc, Settings _setting)
         {
-            FormSendProject2WPC dlg = new FormSendProject2WPC(formDiviceList, doc, _setting, false);
-            dlg.ShowDialog();
-            return dlg.DialogResult;
+            using (FormSendProject2WPC dlg = new FormSendProject2WPC(formDiviceList, doc, _setting, false))
+            {
+                dlg.ShowDialog();
+                return dlg.DialogResult;
+            }
         }
 
         private void BtnCancel_Click(object sender, EventArgs e)
@@ -90,7 +94,7 @@ namespace WPC
                     else
                     {
                         // Network entries are "name;ip;port"; with any other count sIp and sPort
-                        // stay empty and Convert.ToInt32("") below throws.
+                        // stay empty and the send below reports no connection.
                         string[] sVals = sValue.Split(';');
                         if (sVals.Count() == 3)
                         {
@@ -135,11 +139,13 @@ namespace WPC
 
                     // A fresh connection object per send; nothing on it is disconnected here.
                     TCPConection2Server _tcpConection2Server = new TCPConection2Server();
+                    // A non-numeric or empty port counts as a failed connection.
+                    int iPort;
                     if (_project)
                     {
                         // On failure the error is shown and the dialog still closes, since btnSend
                         // carries DialogResult.OK.
-                        if (!_tcpConection2Server.SendProject2WPC(this.Handle, sIp, Convert.ToInt32(sPort), _docProject))
+                        if (!int.TryParse(sPort, out iPort) || !_tcpConection2Server.SendProject2WPC(this.Handle, sIp, iPort, _docProject))
                         {
                             MessageBox.Show(Properties.Resources.Die_Verbindung_kann_nicht_herg, Properties.Resources.WPC, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -148,7 +154,7 @@ namespace WPC
                     }
                     else
                     {
-                        if (!_tcpConection2Server.SendCustomEndTreatment2WPC(this.Handle, sIp, Convert.ToInt32(sPort), _docProject))
+                        if (!int.TryParse(sPort, out iPort) || !_tcpConection2Server.SendCustomEndTreatment2WPC(this.Handle, sIp, iPort, _docProject))
                         {
                             MessageBox.Show(Properties.Resources.Die_Verbindung_kann_nicht_herg, Properties.Resources.WPC, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;

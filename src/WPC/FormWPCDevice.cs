@@ -115,7 +115,7 @@ namespace WPC
         private void TxtBPort_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Only digits and backspace get through; pasted text is not filtered, so the port can
-            // still be non-numeric or empty and Convert.ToInt32 then throws.
+            // still be non-numeric or empty, and the connection test then reports no connection.
             if ("1234567890\b".IndexOf(e.KeyChar.ToString()) < 0)
             {
                 e.Handled = true;
@@ -134,7 +134,10 @@ namespace WPC
         {
             // The result also comes back as window messages to this form's handle and is handled
             // in WndProc.
-            bool bIsOk = _tcpConection2Server.ConnectionTest2WPC(this.Handle, sIpAdress, Convert.ToInt32(txtBPort.Text));
+            int iPort;
+            if (!int.TryParse(txtBPort.Text, out iPort))
+                return false;
+            bool bIsOk = _tcpConection2Server.ConnectionTest2WPC(this.Handle, sIpAdress, iPort);
             return bIsOk;
         }
 

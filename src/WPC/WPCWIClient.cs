@@ -108,8 +108,10 @@ namespace WPC
             {
                 WI_SERVER_JobQueue(sMsg.Substring(_jobQueue.Length));
             }
-            else
+            else if (sMsg == "Ready")
                 _messageQueue.Add(sMsg);
+            else
+                WI_SERVER_GETMessageTXT(sMsg);
         }
 
         public void ConectionTest()

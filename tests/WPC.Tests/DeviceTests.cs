@@ -46,6 +46,15 @@ namespace WPC.Tests
                 AddDevice(list, "A", "127.000.000.001", "5000");
                 AddDevice(list, "B", "127.000.000.002", "5001");
                 AddDevice(list, "C", "127.000.000.003", "5002");
+                // a cleared port: the connection test reports no connection
+                var told = new List<string>();
+                MainWindow.Answering(() => MainWindow.Click(list, "BtnAddDevice_Click"), f =>
+                {
+                    MainWindow.Find<TextBox>(f, "txtBPort").Text = "";
+                    told = MainWindow.Answering(() => MainWindow.Find<Button>(f, "btnConnectionTest").PerformClick(), MainWindow.Answer(DialogResult.OK));
+                    f.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal(new[] { Resources.Verbindung_kann_nicht_hergeste }, told);
                 ListBox box = MainWindow.Find<ListBox>(list, "lstBDevice");
                 box.SelectedIndex = 1;
                 MainWindow.Click(list, "BtnStandard_Click");
@@ -98,6 +107,23 @@ namespace WPC.Tests
                 // project, colour, count, length, cross-section of the first wire
                 Assert.Equal(2, queue.Items.Count);
                 Assert.Equal(new[] { "E3 Demo 01", "BU", "1", "830", "1.50" }, queue.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+                jobs.Close();
+
+                // a device with an empty port: sending to it and choosing it in the job list report no connection
+                Devices(frm, list => AddDevice(list, "Leer", "127.000.000.001", ""));
+                MainWindow.Answering(() => MainWindow.Click(frm, "RbbUebertragen_Click"), MainWindow.Answer(DialogResult.Yes), f =>
+                {
+                    MainWindow.Find<ComboBox>(f, "cmbWPCSysteme").SelectedIndex = 1;
+                    sent = MainWindow.Answering(() => MainWindow.Find<Button>(f, "btnSend").PerformClick(), MainWindow.Answer(DialogResult.OK));
+                });
+                Assert.Equal(new[] { Resources.Die_Verbindung_kann_nicht_herg }, sent);
+                MainWindow.Click(frm, "RbbShowProcessList_Click");
+                jobs = Application.OpenForms.OfType<FormJobList>().Single();
+                Assert.Equal(new[] { Resources.Die_Verbindung_kann_nicht_herg },
+                    MainWindow.Answering(() => MainWindow.Find<ComboBox>(jobs, "cmbWPCSysteme").SelectedIndex = 1, MainWindow.Answer(DialogResult.OK)));
+                // the queue timer started for the first machine keeps running
+                for (watch.Restart(); watch.ElapsedMilliseconds < 2500; Thread.Sleep(20))
+                    Application.DoEvents();
                 jobs.Close();
             }
             finally

@@ -1,5 +1,7 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using WPC.Common;
 using Xunit;
 
@@ -46,6 +48,18 @@ namespace WPC.Tests
             Assert.Equal("5000", reread.PortNummer);
             Assert.Equal(new[] { "192.168.025.001", "127.0.0.1", "010.000.025.001" }, reread.USBServer_IPs);
             new Bitmap(reread.logoFileName).Dispose();
+
+            // a grid column entry missing (a file from a smaller grid) while another thread holds
+            // the INI lock past the wait: the rest is read all the same
+            string sIni = sWpc + "\\Data\\setting.ini";
+            File.WriteAllLines(sIni, File.ReadAllLines(sIni).Where(s => !s.StartsWith("col49")));
+            var holder = new Thread(() => { Settings._IniReadWirteMutex.WaitOne(); Thread.Sleep(1500); Settings._IniReadWirteMutex.ReleaseMutex(); });
+            holder.Start();
+            Thread.Sleep(200);
+            var older = new SettingsWPFTool(49, sWpc);
+            holder.Join();
+            Assert.Equal(48, older.DataGridViewDisplayIndex.Count);
+            Assert.Equal("1030200000 Sleeve 3/5 P", older.DefaultMarkerTyp1_50Wire);
         }
 
         [Fact]

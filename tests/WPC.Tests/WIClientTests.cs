@@ -80,6 +80,7 @@ public class WIClientTests
     {
         public string Text2;
         public int Thread2;
+        public string Other;
 
         protected override void WndProc(ref Message m)
         {
@@ -88,6 +89,8 @@ public class WIClientTests
                 Text2 = ((TCPMessage)m.GetLParam(typeof(TCPMessage))).MsdTxt;
                 Thread2 = Thread.CurrentThread.ManagedThreadId;
             }
+            if (m.Msg == ConstElem.WM_WI_GETMessageTXT)
+                Other = ((TCPMessage)m.GetLParam(typeof(TCPMessage))).MsdTxt;
             base.WndProc(ref m);
         }
     }
@@ -107,7 +110,10 @@ public class WIClientTests
                     NetworkStream stream = server.GetStream();
                     while (WIClient.ReadFrame(stream, out int id, out Commands cmd, out bool text, out byte[] data))
                         if (data != null && Encoding.UTF8.GetString(data) == "Connection Test<%RDY%>")
+                        {
+                            Write(stream, "Busy");
                             Write(stream, "Ready");
+                        }
                     server.Close();
                 }
             }
@@ -128,6 +134,8 @@ public class WIClientTests
             connection.Disconnect2Server();
             listener.Stop();
             Assert.Equal("Ready", form.Text2);
+            // any other message of the machine goes to the window as well
+            Assert.Equal("Busy", form.Other);
             Assert.Equal(Thread.CurrentThread.ManagedThreadId, form.Thread2);
         }
     }

@@ -142,11 +142,9 @@ namespace WPC.Common
                     this.WireEndProcessingTarget = 0;
                 }
                 
-                // Parsing is limited to Int16, so a stored wait above 32767 ms fails and resets to
-                // 1000.
                 try
                 {
-                    this.ProcessWaitingTime_MS = Convert.ToInt16(myIni.IniReadValue("Process_behavior", "ProcessWaitingTime_MS"));
+                    this.ProcessWaitingTime_MS = Convert.ToInt32(myIni.IniReadValue("Process_behavior", "ProcessWaitingTime_MS"));
                 }
                 catch
                 {

@@ -46,9 +46,9 @@ namespace WPC.Common
         public SettingsWPFTool( int DataViewColCount, string _sPath = ".") : base( _sPath)
         {
 
-            // The wait result is ignored, so after 1000 ms the read goes ahead without the lock.
-            // ReleaseMutex in finally then throws, because this thread does not own the mutex.
-            Settings._IniReadWirteMutex.WaitOne(1000);
+            // After 1000 ms the read goes ahead without the lock, and finally releases only a lock
+            // it took.
+            bool bLocked = Settings._IniReadWirteMutex.WaitOne(1000);
 
             IniFile INI = new IniFile(Path + "\\Data\\setting.ini");
 
@@ -56,9 +56,9 @@ namespace WPC.Common
             _sLogoFileName = INI.IniReadValue("Logo", "logoFileName ");
 
             DataGridViewDisplayIndex.Clear();
-            // One try covers every read. A grid column value that is not a number stops the loop,
-            // so the DHCP and default-type fields after it stay null. DataGridViewDisplayIndex
-            // keeps only the columns read before the failure.
+            // A grid column value that is missing or not a number stops the loop, and
+            // DataGridViewDisplayIndex keeps only the columns read before it; the DHCP and
+            // default-type fields are read all the same.
             try
             {
                 // Keys are 1-based. For example, a count of 3 reads col1, col2 and col3 into list
@@ -67,7 +67,10 @@ namespace WPC.Common
                 {
                     string _sColIndex = INI.IniReadValue("DataGridViewDisplayIndex",
                        "col" + ii.ToString());
-                    DataGridViewDisplayIndex.Add(Convert.ToInt32(_sColIndex));
+                    int iColIndex;
+                    if (!int.TryParse(_sColIndex, out iColIndex))
+                        break;
+                    DataGridViewDisplayIndex.Add(iColIndex);
                 }
 
                 var IsDHCPOn = INI.IniReadValue("DHCP", "DHCPOn");
@@ -127,7 +130,8 @@ namespace WPC.Common
 
             }
             finally {
-                Settings._IniReadWirteMutex.ReleaseMutex();
+                if (bLocked)
+                    Settings._IniReadWirteMutex.ReleaseMutex();
             }
             
 
