@@ -36,7 +36,7 @@ namespace WPC
         private XmlRulesReader _xRR = new XmlRulesReader("/WPC/Data/rules_end-treatment_v3xml.xml");
         private UndoDataGridView _dataGridWireList;
         DataGridViewRow _dataGridWireListCurrentRow;
-        private string[] _sCategrories = { Resources.Keine_Bearbeitung, Resources.AEH_Standard, Resources.stripping, Resources.AEH_OKK, Resources.AEH_twin, Resources.Insulated_ring_lug, Resources.Insulated_Fork_lug, Resources.Insulated_pin_lug, Resources.Insulated_flat_male_lug, Resources.Insulated_flat_female_lug };
+        private string[] _sCategories = { Resources.Keine_Bearbeitung, Resources.AEH_Standard, Resources.stripping, Resources.AEH_OKK, Resources.AEH_twin, Resources.Insulated_ring_lug, Resources.Insulated_Fork_lug, Resources.Insulated_pin_lug, Resources.Insulated_flat_male_lug, Resources.Insulated_flat_female_lug };
         private Dictionary<eCategories, string> _categoryTexts = new Dictionary<eCategories, string>()
         {
             { eCategories.none, Resources.Keine_Bearbeitung},
@@ -59,9 +59,9 @@ namespace WPC
         private Settings _settings;
 
 
-        public FormEdit(Settings set, UndoDataGridView _dataGridWireList, DataGridViewRow _DataGridViewRow)
+        public FormEdit(Settings settings, UndoDataGridView dataGridWireList, DataGridViewRow dataGridViewRow)
         {
-            this._dataGridWireList = _dataGridWireList;
+            _dataGridWireList = dataGridWireList;
 
             // Laden der Crossection-Datei aus dem Public-Pfad. Falls diese nicht existiert, wird die private Datei geladen.
             if (File.Exists(_sPathPublic + "\\Data\\rules_end-treatment_v3xml_custom.xml"))
@@ -73,14 +73,14 @@ namespace WPC
                 _wireCrossSectionManager = new WireCrossSectionManager(_sPathPublic + "\\Data\\rules_end-treatment_v3xml.xml");
             }
 
-            _dataGridWireListCurrentRow = _DataGridViewRow;
+            _dataGridWireListCurrentRow = dataGridViewRow;
             // The settings values are prepared before the controls are built, because properties
             // such as TextBoxAsMM read _settings.
-            set.MakeValues();
+            settings.MakeValues();
             InitializeComponent();
 
-            _settings = set;
-            textBox1.Focus();
+            _settings = settings;
+            tbWireLength.Focus();
             // Pending messages are pumped here, before _clickFromOutSide is set and the unit label
             // is chosen.
             Application.DoEvents();
@@ -127,17 +127,17 @@ namespace WPC
 
         public string TextBoxAsMM
         {
-            get { return _settings.Einheitmm ? textBox1.Text : Glob.Zoll2mm(textBox1.Text); }
-            set { textBox1.Text = value; }
+            get { return _settings.Einheitmm ? tbWireLength.Text : Glob.Zoll2mm(tbWireLength.Text); }
+            set { tbWireLength.Text = value; }
         }
 
         public string TextBoxAsZoll
         {
-            get { return _settings.Einheitmm ? Glob.Mm2Zoll(textBox1.Text) : textBox1.Text; }
-            set { textBox1.Text = value; }
+            get { return _settings.Einheitmm ? Glob.Mm2Zoll(tbWireLength.Text) : tbWireLength.Text; }
+            set { tbWireLength.Text = value; }
         }
 
-        public string TbWireCount { get { return textBox2.Text; } set { textBox2.Text = value; } }
+        public string TbWireCount { get { return tbWireCount.Text; } set { tbWireCount.Text = value; } }
         public string TbWireCrosssection
         {
             get
@@ -173,70 +173,69 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                     // so the item order in the resources must match that enum's order.
                     if (tbWireCrosssection.SelectedIndex > 0)
                     {
-                        var wires = (WireVariants)tbWireCrosssection.SelectedIndex;
-                        MaketypList(wires);
+                        MarkerTypList((WireVariants)tbWireCrosssection.SelectedIndex);
                     }
                 }
                 catch { tbWireCrosssection.SelectedIndex = 0; }
             }
         }
-        public string TbWireColor { get { return textBox4.Text; } set { textBox4.Text = value; } }
+        public string TbWireColor { get { return tbWireColor.Text; } set { tbWireColor.Text = value; } }
 
-        public string TextBox5
+        public string TbLabelSource
         {
-            get { return textBox5.Text; }
-            set { textBox5.Text = value; }
+            get { return tbLabelSource.Text; }
+            set { tbLabelSource.Text = value; }
         }
 
-        public string TextBox6
+        public string TbLabelTarget
         {
-            get { return textBox6.Text; }
-            set { textBox6.Text = value; }
+            get { return tbLabelTarget.Text; }
+            set { tbLabelTarget.Text = value; }
         }
 
-        public string TextBox7
+        public string TbMarkerType
         {
-            get { return textBox7.Text; }
-            set { textBox7.Text = value; }
+            get { return tbMarkerType.Text; }
+            set { tbMarkerType.Text = value; }
         }
 
-        public string TextBox8
+        public string TbTextPosition
         {
-            get { return textBox8.Text; }
-            set { textBox8.Text = value; }
+            get { return tbTextPosition.Text; }
+            set { tbTextPosition.Text = value; }
         }
         public string TbWireMarkerCount
         {
-            get { return textBox9.Text; }
+            get { return tbWireMarkerCount.Text; }
             set
             {
                 // A blank marker count is stored as "0", so the grid never receives an empty
                 // count. A null value is passed through as it is.
                 if (value?.Trim() == "")
                 {
-                    textBox9.Text = "0";
+                    tbWireMarkerCount.Text = "0";
                 }
                 else
                 {
-                    textBox9.Text = value;
+                    tbWireMarkerCount.Text = value;
                 }
             }
         }
 
-        public string TextBox10
+        public string TbStrippingLength
         {
-            get { return textBox10.Text; }
+            get { return tbStrippingLength.Text; }
             set
             {
                 // Unlike the neighbouring setters, there is no null check here, so the value must
                 // not be null.
                 if (value.Trim() == "")
                 {
-                    textBox10.Text = "0";
+                    tbStrippingLength.Text = "0";
                 }
                 else
                 {
-                    textBox10.Text = value;
+                    tbStrippingLength.Text = value;
                 }
             }
         }
@@ -401,82 +400,82 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             }
         }
 
-        public string TextBox12
+        public string TbFerruleColor
         {
-            get { return textBox12.Text; }
+            get { return tbFerruleColor.Text; }
             set
             {
                 if (value?.Trim() == "")
                 {
-                    textBox12.Text = "0";
+                    tbFerruleColor.Text = "0";
                 }
                 else
                 {
-                    textBox12.Text = value;
+                    tbFerruleColor.Text = value;
                 }
             }
         }
 
-        public string TextBox15
+        public string TbBundle
         {
-            get { return textBox15.Text; }
-            set { textBox15.Text = value; }
+            get { return tbBundle.Text; }
+            set { tbBundle.Text = value; }
         }
 
 
-        public string TextBox17
+        public string TbParameter1
         {
-            get { return textBox17.Text; }
-            set { textBox17.Text = value; }
+            get { return tbParameter1.Text; }
+            set { tbParameter1.Text = value; }
         }
 
-        public string TextBox18
+        public string TbParameter2
         {
-            get { return textBox18.Text; }
-            set { textBox18.Text = value; }
+            get { return tbParameter2.Text; }
+            set { tbParameter2.Text = value; }
         }
-        public string TextBox19
+        public string TbParameter3
         {
-            get { return textBox19.Text; }
-            set { textBox19.Text = value; }
-        }
-
-        public string TextBox20
-        {
-            get { return textBox20.Text; }
-            set { textBox20.Text = value; }
-        }
-        public string TextBox21
-        {
-            get { return textBox21.Text; }
-            set { textBox21.Text = value; }
+            get { return tbParameter3.Text; }
+            set { tbParameter3.Text = value; }
         }
 
-        public string TextBox22
+        public string TbParameter4
         {
-            get { return textBox22.Text; }
-            set { textBox22.Text = value; }
+            get { return tbParameter4.Text; }
+            set { tbParameter4.Text = value; }
         }
-        public string TextBox23
+        public string TbParameter5
         {
-            get { return textBox23.Text; }
-            set { textBox23.Text = value; }
+            get { return tbParameter5.Text; }
+            set { tbParameter5.Text = value; }
         }
 
-        public string TextBox24
+        public string TbParameter6
         {
-            get { return textBox24.Text; }
-            set { textBox24.Text = value; }
+            get { return tbParameter6.Text; }
+            set { tbParameter6.Text = value; }
         }
-        public string TextBox25
+        public string TbParameter7
         {
-            get { return textBox25.Text; }
-            set { textBox25.Text = value; }
+            get { return tbParameter7.Text; }
+            set { tbParameter7.Text = value; }
         }
-        public string TextBox26
+
+        public string TbParameter8
         {
-            get { return textBox26.Text; }
-            set { textBox26.Text = value; }
+            get { return tbParameter8.Text; }
+            set { tbParameter8.Text = value; }
+        }
+        public string TbParameter9
+        {
+            get { return tbParameter9.Text; }
+            set { tbParameter9.Text = value; }
+        }
+        public string TbParameter10
+        {
+            get { return tbParameter10.Text; }
+            set { tbParameter10.Text = value; }
         }
 
         public string TbWireCrimpLengthTarget
@@ -610,7 +609,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
         /// Writes the dialog back into the grid row and records an undo step before closing. The
         /// button also carries DialogResult.OK.
         /// </summary>
-        private void BtnPanel_Click(object sender, EventArgs e)
+        private void BtnEditOK_Click(object sender, EventArgs e)
         {
             //In Datagrid schreiben
             if (_dataGridWireListCurrentRow != null)
@@ -625,7 +624,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
         ///<summary>
         ///Moves the focus to the next control when Enter is pressed
         ///</summary>
-        private void TextBox1_KeyUp(object sender, KeyEventArgs e)
+        private void KeyUpNextOnEnter(object sender, KeyEventArgs e)
         {
             // The constructor arms this flag, so the first KeyUp that reaches any field is
             // dropped. This keeps the release of a key pressed before the dialog had focus from
@@ -651,17 +650,17 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
         /// Replaces the marker type choices with those the settings list for this wire variant, and
         /// preselects the first one if there is any.
         /// </summary>
-        private void MaketypList(WireVariants wireVariants)
+        private void MarkerTypList(WireVariants wireVariants)
         {
-            textBox7.Items.Clear();
-            var wires = _settings.MarkerTypList(wireVariants);
-            foreach (var wirex in wires)
+            tbMarkerType.Items.Clear();
+            var markerTypes = _settings.MarkerTypList(wireVariants);
+            foreach (var markerTyp in markerTypes)
             {
-                textBox7.Items.Add(wirex);
+                tbMarkerType.Items.Add(markerTyp);
             }
-            if (textBox7.Items.Count > 0)
+            if (tbMarkerType.Items.Count > 0)
             {
-                textBox7.SelectedIndex = 0;
+                tbMarkerType.SelectedIndex = 0;
             }
         }
 
@@ -670,9 +669,9 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             // A fresh dialog with no loaded row starts at the first colour and the first
             // cross-section. Setting the cross-section index also runs its SelectedIndexChanged
             // handler.
-            if (textBox4.SelectedIndex == -1)
+            if (tbWireColor.SelectedIndex == -1)
             {
-                textBox4.SelectedIndex = 0;
+                tbWireColor.SelectedIndex = 0;
                 
             }
             if (tbWireCrosssection.SelectedIndex == -1)
@@ -680,10 +679,10 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                 tbWireCrosssection.SelectedIndex = 0;
             }
 
-            if (textBox4.SelectedIndex > 0)
+            if (tbWireColor.SelectedIndex > 0)
             {
-                textBox4.DroppedDown = true;
-                textBox4.DroppedDown = false;
+                tbWireColor.DroppedDown = true;
+                tbWireColor.DroppedDown = false;
             }
 
         }
@@ -741,11 +740,10 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             tbDimensionSource.Text = "";
 
             //Marker-Liste aktualisieren
-            textBox7.Items.Clear();
+            tbMarkerType.Items.Clear();
             if (tbWireCrosssection.SelectedIndex > 0)
             {
-                WireVariants wires = (WireVariants)tbWireCrosssection.SelectedIndex;
-                MaketypList(wires);
+                MarkerTypList((WireVariants)tbWireCrosssection.SelectedIndex);
             }
 
             //Listen aktualisieren.
@@ -790,16 +788,16 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                 {
                     //Mapping zwischen Kategorien-Code und Begriff für GUI
                     string sTreatmentDescription = "";
-                    foreach (eCategories categrory in (eCategories[])Enum.GetValues(typeof(eCategories)))
+                    foreach (eCategories category in (eCategories[])Enum.GetValues(typeof(eCategories)))
                     {
                         // The node name only has to be contained in the enum name, and the first
                         // enum value in declaration order wins. Example: a node named "AEH" maps
                         // to AEH_Standard. A node that matches no value adds an empty entry.
-                        if (categrory.ToString().Contains(treatment.Name))
+                        if (category.ToString().Contains(treatment.Name))
                         {
-                            // _sCategrories is indexed by the enum's numeric value, so its order
+                            // _sCategories is indexed by the enum's numeric value, so its order
                             // must match eCategories.
-                            sTreatmentDescription = _sCategrories[(int)categrory];
+                            sTreatmentDescription = _sCategories[(int)category];
                             break;
                         }
                     }
@@ -821,12 +819,12 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             }
         }
 
-        private void TextBox6_TextChanged(object sender, EventArgs e)
+        private void TbLabelTarget_TextChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void TextBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void TbWireLength_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (_settings.Einheitmm)
             {
@@ -872,11 +870,11 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             int itemZaehler = 0;
 
             // Finds the category whose display text contains the selected text. Its position in
-            // _sCategrories gives the enum name passed to the rule query, for example position 2
+            // _sCategories gives the enum name passed to the rule query, for example position 2
             // gives "Stripping".
-            foreach (string item in _sCategrories)
+            foreach (string item in _sCategories)
             {
-                if (item.ToString().Contains(tbWireEndTarget.SelectedItem.ToString()))
+                if (item.Contains(tbWireEndTarget.SelectedItem.ToString()))
                 {
                     sCategory = ((eCategories)itemZaehler).ToString();
                     break;
@@ -933,9 +931,9 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                             tbStrippingLengthTarget.Items.Add(node.Attributes[1].Value);
                             tbStrippingLengthTarget.SelectedIndex = 0;
                         }
-                        foreach (var node2 in node.ChildNodes)
+                        foreach (XmlNode dimensionNode in node.ChildNodes)
                         {
-                            tbDimensionTarget.Items.Add(((XmlNode)node2).InnerXml);
+                            tbDimensionTarget.Items.Add(dimensionNode.InnerXml);
                         }
                         tbDimensionTarget.Enabled = true;
                     }//Abisolierlänge - ohne dimensions
@@ -951,10 +949,10 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                     {
                         // Array.IndexOf returns -1 for a text that is not a category, and then
                         // Enum.GetName returns null.
-                        string sTemp = Enum.GetName(typeof(eCategories), Array.IndexOf(_sCategrories, tbWireEndTarget.Text));
+                        string sCategoryName = Enum.GetName(typeof(eCategories), Array.IndexOf(_sCategories, tbWireEndTarget.Text));
                         // This block sits inside the node loop, so it runs once per option node
                         // and the values from the last pass remain.
-                        List<XElement> defaultNodes = _wireCrossSectionManager.GetDefaultNodesForTreatment(tbWireCrosssection.Text, sTemp);
+                        List<XElement> defaultNodes = _wireCrossSectionManager.GetDefaultNodesForTreatment(tbWireCrosssection.Text, sCategoryName);
 
                         // The default attribute tells which end a default belongs to: "1"
                         // marks the target end and "2" marks both ends. The source handler
@@ -963,7 +961,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
 
                         if (defaultNode != null)
                         {
-                            switch (sTemp)
+                            switch (sCategoryName)
                             {
                                 case "none":
                                     tbStrippingLengthTarget.Text = "0";
@@ -981,13 +979,13 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                                     // A default that is a Dimensions element fills the dimension
                                     // box. Any other default fills the stripping length, and the
                                     // dimension becomes "0".
-                                    if (defaultNode?.Name.ToString().Contains("Dimensions") == true)
+                                    if (defaultNode.Name.ToString().Contains("Dimensions"))
                                     {
-                                        tbDimensionTarget.Text = defaultNode.Value.ToString().Replace(" ", "");
+                                        tbDimensionTarget.Text = defaultNode.Value.Replace(" ", "");
                                     }
                                     else
                                     {
-                                        tbStrippingLengthTarget.Text = defaultNode.Value.ToString().Replace(" ", "");
+                                        tbStrippingLengthTarget.Text = defaultNode.Value.Replace(" ", "");
                                         tbDimensionTarget.Text = "0";
                                     }
 
@@ -1053,9 +1051,9 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             string sCategory = "";
             int itemZaehler = 0;
 
-            foreach (string item in _sCategrories)
+            foreach (string item in _sCategories)
             {
-                if (item.ToString().Contains(tbWireEndSource.SelectedItem.ToString()))
+                if (item.Contains(tbWireEndSource.SelectedItem.ToString()))
                 {
                     sCategory = ((eCategories)itemZaehler).ToString();
                     break;
@@ -1106,9 +1104,9 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                             tbStrippingLengthSource.Items.Add(node.Attributes[1].Value);
                             tbStrippingLengthSource.SelectedIndex = 0;
                         }
-                        foreach (var node2 in node.ChildNodes)
+                        foreach (XmlNode dimensionNode in node.ChildNodes)
                         {
-                            tbDimensionSource.Items.Add(((XmlNode)node2).InnerXml);
+                            tbDimensionSource.Items.Add(dimensionNode.InnerXml);
                         }
                         tbDimensionSource.Enabled = true;
                     }//Abisolierlänge - ohne dimensions
@@ -1124,8 +1122,8 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                 {
                     // Same mapping as for the target end. Here the defaults are applied once,
                     // after all option nodes have been listed.
-                    string sTemp = Enum.GetName(typeof(eCategories), Array.IndexOf(_sCategrories, tbWireEndSource.Text));
-                    List<XElement> defaultNodes = _wireCrossSectionManager.GetDefaultNodesForTreatment(tbWireCrosssection.Text, sTemp);
+                    string sCategoryName = Enum.GetName(typeof(eCategories), Array.IndexOf(_sCategories, tbWireEndSource.Text));
+                    List<XElement> defaultNodes = _wireCrossSectionManager.GetDefaultNodesForTreatment(tbWireCrosssection.Text, sCategoryName);
 
                     // For the source end, defaults marked "0" (source only) or "2" (both ends)
                     // apply.
@@ -1133,7 +1131,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
 
                     if (defaultNode != null) {
 
-                        switch (sTemp)
+                        switch (sCategoryName)
                         {
                             case "none":
                                 tbStrippingLengthSource.Text = "0";
@@ -1148,13 +1146,13 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
                                 break;
 
                             default:
-                                if (defaultNode?.Name.ToString().Contains("Dimensions") == true)
+                                if (defaultNode.Name.ToString().Contains("Dimensions"))
                                 {
-                                    tbDimensionSource.Text = defaultNode.Value.ToString().Replace(" ", "");
+                                    tbDimensionSource.Text = defaultNode.Value.Replace(" ", "");
                                 }
                                 else
                                 {
-                                    tbStrippingLengthSource.Text = defaultNode.Value.ToString().Replace(" ", "");
+                                    tbStrippingLengthSource.Text = defaultNode.Value.Replace(" ", "");
                                     tbDimensionSource.Text = "0";
                                 }
 
@@ -1222,7 +1220,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             }
         }
 
-        private void RomboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void TbCrimpLengthTarget_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Crimp and stripping lists of equal length were filled pairwise, so the stripping
             // length follows the chosen crimp length by index. With different lengths, the
@@ -1233,7 +1231,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             }
         }
 
-        private void TextBox16_SelectedIndexChanged(object sender, EventArgs e)
+        private void TbCrimpLengthSource_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Same pairing as for the target end, applied to the source-end lists.
             if (tbCrimpLengthSource.Items.Count == tbStrippingLengthSource.Items.Count)
@@ -1245,13 +1243,13 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
         #region Designer
         private IContainer components = null;
         private Button btnEditOK;
-        private ComboBox textBox7;
-        private WIWireComboBox textBox4;
-        private TextBox textBox8;
-        private TextBox textBox5;
-        private TextBox textBox2;
-        private TextBox textBox1;
-        private Label lblTestPosition;
+        private ComboBox tbMarkerType;
+        private WIWireComboBox tbWireColor;
+        private TextBox tbTextPosition;
+        private TextBox tbLabelSource;
+        private TextBox tbWireCount;
+        private TextBox tbWireLength;
+        private Label lblTextPosition;
         private Label label6;
         private Label lblText;
         private Label LblWireColor;
@@ -1270,7 +1268,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
         private Label label5;
         private TextBox textBoxUBMK;
         private Label label7;
-        private TextBox textBox6;
+        private TextBox tbLabelTarget;
         private Label label8;
         private ComboBox tbWireCrosssection;
         private ComboBox tbWireEndSource;
@@ -1278,7 +1276,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
         private Label lblEndBearbeitungZiel;
         private ComboBox tbWireEndTarget;
         private Label label10;
-        private TextBox textBox15;
+        private TextBox tbBundle;
         private Label label9;
         private TextBox txtInfo;
         private ComboBox cmbLabelingPosQuelle;
@@ -1291,25 +1289,25 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
         private ComboBox tbCrimpLengthSource;
         private GroupBox grbindividueller_Parameter;
         private Label label18;
-        private TextBox textBox26;
+        private TextBox tbParameter10;
         private Label label19;
-        private TextBox textBox25;
+        private TextBox tbParameter9;
         private Label label20;
-        private TextBox textBox24;
+        private TextBox tbParameter8;
         private Label label21;
-        private TextBox textBox23;
+        private TextBox tbParameter7;
         private Label label22;
-        private TextBox textBox22;
+        private TextBox tbParameter6;
         private Label label17;
-        private TextBox textBox21;
+        private TextBox tbParameter5;
         private Label label15;
-        private TextBox textBox20;
+        private TextBox tbParameter4;
         private Label label16;
-        private TextBox textBox19;
+        private TextBox tbParameter3;
         private Label label14;
-        private TextBox textBox18;
+        private TextBox tbParameter2;
         private Label label13;
-        private TextBox textBox17;
+        private TextBox tbParameter1;
         private Label label23;
         private ComboBox tbCrimpLengthTarget;
         private Label label24;
@@ -1323,9 +1321,9 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
         private Label lblAEHFarbe;
         private Label lblMarkerCount;
         private Label lblStrippingLength;
-        private TextBox textBox9;
-        private TextBox textBox12;
-        private TextBox textBox10;
+        private TextBox tbWireMarkerCount;
+        private TextBox tbFerruleColor;
+        private TextBox tbStrippingLength;
 
         protected override void Dispose(bool disposing)
         {
@@ -1340,12 +1338,12 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormEdit));
             this.btnEditOK = new Button();
-            this.textBox7 = new ComboBox();
-            this.textBox8 = new TextBox();
-            this.textBox5 = new TextBox();
-            this.textBox2 = new TextBox();
-            this.textBox1 = new TextBox();
-            this.lblTestPosition = new Label();
+            this.tbMarkerType = new ComboBox();
+            this.tbTextPosition = new TextBox();
+            this.tbLabelSource = new TextBox();
+            this.tbWireCount = new TextBox();
+            this.tbWireLength = new TextBox();
+            this.lblTextPosition = new Label();
             this.label6 = new Label();
             this.lblText = new Label();
             this.LblWireColor = new Label();
@@ -1364,7 +1362,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.label5 = new Label();
             this.textBoxUBMK = new TextBox();
             this.label7 = new Label();
-            this.textBox6 = new TextBox();
+            this.tbLabelTarget = new TextBox();
             this.label8 = new Label();
             this.tbWireCrosssection = new ComboBox();
             this.tbWireEndSource = new ComboBox();
@@ -1372,7 +1370,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.lblEndBearbeitungZiel = new Label();
             this.tbWireEndTarget = new ComboBox();
             this.label10 = new Label();
-            this.textBox15 = new TextBox();
+            this.tbBundle = new TextBox();
             this.label9 = new Label();
             this.txtInfo = new TextBox();
             this.cmbLabelingPosQuelle = new ComboBox();
@@ -1385,25 +1383,25 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.tbCrimpLengthSource = new ComboBox();
             this.grbindividueller_Parameter = new GroupBox();
             this.label18 = new Label();
-            this.textBox26 = new TextBox();
+            this.tbParameter10 = new TextBox();
             this.label19 = new Label();
-            this.textBox25 = new TextBox();
+            this.tbParameter9 = new TextBox();
             this.label20 = new Label();
-            this.textBox24 = new TextBox();
+            this.tbParameter8 = new TextBox();
             this.label21 = new Label();
-            this.textBox23 = new TextBox();
+            this.tbParameter7 = new TextBox();
             this.label22 = new Label();
-            this.textBox22 = new TextBox();
+            this.tbParameter6 = new TextBox();
             this.label17 = new Label();
-            this.textBox21 = new TextBox();
+            this.tbParameter5 = new TextBox();
             this.label15 = new Label();
-            this.textBox20 = new TextBox();
+            this.tbParameter4 = new TextBox();
             this.label16 = new Label();
-            this.textBox19 = new TextBox();
+            this.tbParameter3 = new TextBox();
             this.label14 = new Label();
-            this.textBox18 = new TextBox();
+            this.tbParameter2 = new TextBox();
             this.label13 = new Label();
-            this.textBox17 = new TextBox();
+            this.tbParameter1 = new TextBox();
             this.label23 = new Label();
             this.tbCrimpLengthTarget = new ComboBox();
             this.label24 = new Label();
@@ -1417,10 +1415,10 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.lblAEHFarbe = new Label();
             this.lblMarkerCount = new Label();
             this.lblStrippingLength = new Label();
-            this.textBox9 = new TextBox();
-            this.textBox12 = new TextBox();
-            this.textBox10 = new TextBox();
-            this.textBox4 = new WIWireComboBox();
+            this.tbWireMarkerCount = new TextBox();
+            this.tbFerruleColor = new TextBox();
+            this.tbStrippingLength = new TextBox();
+            this.tbWireColor = new WIWireComboBox();
             this.grbindividueller_Parameter.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -1430,46 +1428,46 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             resources.ApplyResources(this.btnEditOK, "btnEditOK");
             this.btnEditOK.Name = "btnEditOK";
             this.btnEditOK.UseVisualStyleBackColor = true;
-            this.btnEditOK.Click += new EventHandler(this.BtnPanel_Click);
+            this.btnEditOK.Click += new EventHandler(this.BtnEditOK_Click);
             // 
-            // textBox7
+            // tbMarkerType
             // 
-            this.textBox7.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.textBox7.FormattingEnabled = true;
-            resources.ApplyResources(this.textBox7, "textBox7");
-            this.textBox7.Name = "textBox7";
-            this.textBox7.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            this.tbMarkerType.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.tbMarkerType.FormattingEnabled = true;
+            resources.ApplyResources(this.tbMarkerType, "tbMarkerType");
+            this.tbMarkerType.Name = "tbMarkerType";
+            this.tbMarkerType.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
-            // textBox8
+            // tbTextPosition
             // 
-            resources.ApplyResources(this.textBox8, "textBox8");
-            this.textBox8.Name = "textBox8";
-            this.textBox8.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            resources.ApplyResources(this.tbTextPosition, "tbTextPosition");
+            this.tbTextPosition.Name = "tbTextPosition";
+            this.tbTextPosition.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
-            // textBox5
+            // tbLabelSource
             // 
-            resources.ApplyResources(this.textBox5, "textBox5");
-            this.textBox5.Name = "textBox5";
-            this.textBox5.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            resources.ApplyResources(this.tbLabelSource, "tbLabelSource");
+            this.tbLabelSource.Name = "tbLabelSource";
+            this.tbLabelSource.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
-            // textBox2
+            // tbWireCount
             // 
-            resources.ApplyResources(this.textBox2, "textBox2");
-            this.textBox2.Name = "textBox2";
-            this.textBox2.KeyPress += new KeyPressEventHandler(this.KeyPressIntOnly);
-            this.textBox2.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            resources.ApplyResources(this.tbWireCount, "tbWireCount");
+            this.tbWireCount.Name = "tbWireCount";
+            this.tbWireCount.KeyPress += new KeyPressEventHandler(this.KeyPressIntOnly);
+            this.tbWireCount.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
-            // textBox1
+            // tbWireLength
             // 
-            resources.ApplyResources(this.textBox1, "textBox1");
-            this.textBox1.Name = "textBox1";
-            this.textBox1.KeyPress += new KeyPressEventHandler(this.TextBox1_KeyPress);
-            this.textBox1.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            resources.ApplyResources(this.tbWireLength, "tbWireLength");
+            this.tbWireLength.Name = "tbWireLength";
+            this.tbWireLength.KeyPress += new KeyPressEventHandler(this.TbWireLength_KeyPress);
+            this.tbWireLength.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
-            // lblTestPosition
+            // lblTextPosition
             // 
-            resources.ApplyResources(this.lblTestPosition, "lblTestPosition");
-            this.lblTestPosition.Name = "lblTestPosition";
+            resources.ApplyResources(this.lblTextPosition, "lblTextPosition");
+            this.lblTextPosition.Name = "lblTextPosition";
             // 
             // label6
             // 
@@ -1508,7 +1506,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.textBoxFZ.Name = "textBoxFZ";
             this.textBoxFZ.TabStop = false;
             this.textBoxFZ.TextChanged += new EventHandler(this.TextBoxFZ_TextChanged);
-            this.textBoxFZ.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            this.textBoxFZ.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
             // label1
             // 
@@ -1520,7 +1518,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             resources.ApplyResources(this.textBoxA, "textBoxA");
             this.textBoxA.Name = "textBoxA";
             this.textBoxA.TabStop = false;
-            this.textBoxA.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            this.textBoxA.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
             // label2
             // 
@@ -1532,7 +1530,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             resources.ApplyResources(this.textBoxAO, "textBoxAO");
             this.textBoxAO.Name = "textBoxAO";
             this.textBoxAO.TabStop = false;
-            this.textBoxAO.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            this.textBoxAO.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
             // label3
             // 
@@ -1544,7 +1542,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             resources.ApplyResources(this.textBoxEO, "textBoxEO");
             this.textBoxEO.Name = "textBoxEO";
             this.textBoxEO.TabStop = false;
-            this.textBoxEO.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            this.textBoxEO.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
             // label4
             // 
@@ -1556,7 +1554,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             resources.ApplyResources(this.textBoxBMK, "textBoxBMK");
             this.textBoxBMK.Name = "textBoxBMK";
             this.textBoxBMK.TabStop = false;
-            this.textBoxBMK.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            this.textBoxBMK.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
             // label5
             // 
@@ -1568,19 +1566,19 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             resources.ApplyResources(this.textBoxUBMK, "textBoxUBMK");
             this.textBoxUBMK.Name = "textBoxUBMK";
             this.textBoxUBMK.TabStop = false;
-            this.textBoxUBMK.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            this.textBoxUBMK.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
             // label7
             // 
             resources.ApplyResources(this.label7, "label7");
             this.label7.Name = "label7";
             // 
-            // textBox6
+            // tbLabelTarget
             // 
-            resources.ApplyResources(this.textBox6, "textBox6");
-            this.textBox6.Name = "textBox6";
-            this.textBox6.TextChanged += new EventHandler(this.TextBox6_TextChanged);
-            this.textBox6.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            resources.ApplyResources(this.tbLabelTarget, "tbLabelTarget");
+            this.tbLabelTarget.Name = "tbLabelTarget";
+            this.tbLabelTarget.TextChanged += new EventHandler(this.TbLabelTarget_TextChanged);
+            this.tbLabelTarget.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
             // label8
             // 
@@ -1642,10 +1640,10 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             resources.ApplyResources(this.label10, "label10");
             this.label10.Name = "label10";
             // 
-            // textBox15
+            // tbBundle
             // 
-            resources.ApplyResources(this.textBox15, "textBox15");
-            this.textBox15.Name = "textBox15";
+            resources.ApplyResources(this.tbBundle, "tbBundle");
+            this.tbBundle.Name = "tbBundle";
             // 
             // label9
             // 
@@ -1713,30 +1711,30 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.tbCrimpLengthSource.FormattingEnabled = true;
             resources.ApplyResources(this.tbCrimpLengthSource, "tbCrimpLengthSource");
             this.tbCrimpLengthSource.Name = "tbCrimpLengthSource";
-            this.tbCrimpLengthSource.SelectedIndexChanged += new EventHandler(this.TextBox16_SelectedIndexChanged);
+            this.tbCrimpLengthSource.SelectedIndexChanged += new EventHandler(this.TbCrimpLengthSource_SelectedIndexChanged);
             // 
             // grbindividueller_Parameter
             // 
             this.grbindividueller_Parameter.Controls.Add(this.label18);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox26);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter10);
             this.grbindividueller_Parameter.Controls.Add(this.label19);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox25);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter9);
             this.grbindividueller_Parameter.Controls.Add(this.label20);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox24);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter8);
             this.grbindividueller_Parameter.Controls.Add(this.label21);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox23);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter7);
             this.grbindividueller_Parameter.Controls.Add(this.label22);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox22);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter6);
             this.grbindividueller_Parameter.Controls.Add(this.label17);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox21);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter5);
             this.grbindividueller_Parameter.Controls.Add(this.label15);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox20);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter4);
             this.grbindividueller_Parameter.Controls.Add(this.label16);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox19);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter3);
             this.grbindividueller_Parameter.Controls.Add(this.label14);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox18);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter2);
             this.grbindividueller_Parameter.Controls.Add(this.label13);
-            this.grbindividueller_Parameter.Controls.Add(this.textBox17);
+            this.grbindividueller_Parameter.Controls.Add(this.tbParameter1);
             resources.ApplyResources(this.grbindividueller_Parameter, "grbindividueller_Parameter");
             this.grbindividueller_Parameter.Name = "grbindividueller_Parameter";
             this.grbindividueller_Parameter.TabStop = false;
@@ -1746,100 +1744,100 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             resources.ApplyResources(this.label18, "label18");
             this.label18.Name = "label18";
             // 
-            // textBox26
+            // tbParameter10
             // 
-            resources.ApplyResources(this.textBox26, "textBox26");
-            this.textBox26.Name = "textBox26";
+            resources.ApplyResources(this.tbParameter10, "tbParameter10");
+            this.tbParameter10.Name = "tbParameter10";
             // 
             // label19
             // 
             resources.ApplyResources(this.label19, "label19");
             this.label19.Name = "label19";
             // 
-            // textBox25
+            // tbParameter9
             // 
-            resources.ApplyResources(this.textBox25, "textBox25");
-            this.textBox25.Name = "textBox25";
+            resources.ApplyResources(this.tbParameter9, "tbParameter9");
+            this.tbParameter9.Name = "tbParameter9";
             // 
             // label20
             // 
             resources.ApplyResources(this.label20, "label20");
             this.label20.Name = "label20";
             // 
-            // textBox24
+            // tbParameter8
             // 
-            resources.ApplyResources(this.textBox24, "textBox24");
-            this.textBox24.Name = "textBox24";
+            resources.ApplyResources(this.tbParameter8, "tbParameter8");
+            this.tbParameter8.Name = "tbParameter8";
             // 
             // label21
             // 
             resources.ApplyResources(this.label21, "label21");
             this.label21.Name = "label21";
             // 
-            // textBox23
+            // tbParameter7
             // 
-            resources.ApplyResources(this.textBox23, "textBox23");
-            this.textBox23.Name = "textBox23";
+            resources.ApplyResources(this.tbParameter7, "tbParameter7");
+            this.tbParameter7.Name = "tbParameter7";
             // 
             // label22
             // 
             resources.ApplyResources(this.label22, "label22");
             this.label22.Name = "label22";
             // 
-            // textBox22
+            // tbParameter6
             // 
-            resources.ApplyResources(this.textBox22, "textBox22");
-            this.textBox22.Name = "textBox22";
+            resources.ApplyResources(this.tbParameter6, "tbParameter6");
+            this.tbParameter6.Name = "tbParameter6";
             // 
             // label17
             // 
             resources.ApplyResources(this.label17, "label17");
             this.label17.Name = "label17";
             // 
-            // textBox21
+            // tbParameter5
             // 
-            resources.ApplyResources(this.textBox21, "textBox21");
-            this.textBox21.Name = "textBox21";
+            resources.ApplyResources(this.tbParameter5, "tbParameter5");
+            this.tbParameter5.Name = "tbParameter5";
             // 
             // label15
             // 
             resources.ApplyResources(this.label15, "label15");
             this.label15.Name = "label15";
             // 
-            // textBox20
+            // tbParameter4
             // 
-            resources.ApplyResources(this.textBox20, "textBox20");
-            this.textBox20.Name = "textBox20";
+            resources.ApplyResources(this.tbParameter4, "tbParameter4");
+            this.tbParameter4.Name = "tbParameter4";
             // 
             // label16
             // 
             resources.ApplyResources(this.label16, "label16");
             this.label16.Name = "label16";
             // 
-            // textBox19
+            // tbParameter3
             // 
-            resources.ApplyResources(this.textBox19, "textBox19");
-            this.textBox19.Name = "textBox19";
+            resources.ApplyResources(this.tbParameter3, "tbParameter3");
+            this.tbParameter3.Name = "tbParameter3";
             // 
             // label14
             // 
             resources.ApplyResources(this.label14, "label14");
             this.label14.Name = "label14";
             // 
-            // textBox18
+            // tbParameter2
             // 
-            resources.ApplyResources(this.textBox18, "textBox18");
-            this.textBox18.Name = "textBox18";
+            resources.ApplyResources(this.tbParameter2, "tbParameter2");
+            this.tbParameter2.Name = "tbParameter2";
             // 
             // label13
             // 
             resources.ApplyResources(this.label13, "label13");
             this.label13.Name = "label13";
             // 
-            // textBox17
+            // tbParameter1
             // 
-            resources.ApplyResources(this.textBox17, "textBox17");
-            this.textBox17.Name = "textBox17";
+            resources.ApplyResources(this.tbParameter1, "tbParameter1");
+            this.tbParameter1.Name = "tbParameter1";
             // 
             // label23
             // 
@@ -1851,7 +1849,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.tbCrimpLengthTarget.FormattingEnabled = true;
             resources.ApplyResources(this.tbCrimpLengthTarget, "tbCrimpLengthTarget");
             this.tbCrimpLengthTarget.Name = "tbCrimpLengthTarget";
-            this.tbCrimpLengthTarget.SelectedIndexChanged += new EventHandler(this.RomboBox1_SelectedIndexChanged);
+            this.tbCrimpLengthTarget.SelectedIndexChanged += new EventHandler(this.TbCrimpLengthTarget_SelectedIndexChanged);
             // 
             // label24
             // 
@@ -1912,35 +1910,35 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             resources.ApplyResources(this.lblStrippingLength, "lblStrippingLength");
             this.lblStrippingLength.Name = "lblStrippingLength";
             // 
-            // textBox9
+            // tbWireMarkerCount
             // 
-            resources.ApplyResources(this.textBox9, "textBox9");
-            this.textBox9.Name = "textBox9";
-            this.textBox9.KeyPress += new KeyPressEventHandler(this.KeyPressIntOnly);
-            this.textBox9.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            resources.ApplyResources(this.tbWireMarkerCount, "tbWireMarkerCount");
+            this.tbWireMarkerCount.Name = "tbWireMarkerCount";
+            this.tbWireMarkerCount.KeyPress += new KeyPressEventHandler(this.KeyPressIntOnly);
+            this.tbWireMarkerCount.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
-            // textBox12
+            // tbFerruleColor
             // 
-            resources.ApplyResources(this.textBox12, "textBox12");
-            this.textBox12.Name = "textBox12";
-            this.textBox12.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            resources.ApplyResources(this.tbFerruleColor, "tbFerruleColor");
+            this.tbFerruleColor.Name = "tbFerruleColor";
+            this.tbFerruleColor.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
-            // textBox10
+            // tbStrippingLength
             // 
-            resources.ApplyResources(this.textBox10, "textBox10");
-            this.textBox10.Name = "textBox10";
-            this.textBox10.KeyPress += new KeyPressEventHandler(this.KeyPressIntOnly);
-            this.textBox10.KeyUp += new KeyEventHandler(this.TextBox1_KeyUp);
+            resources.ApplyResources(this.tbStrippingLength, "tbStrippingLength");
+            this.tbStrippingLength.Name = "tbStrippingLength";
+            this.tbStrippingLength.KeyPress += new KeyPressEventHandler(this.KeyPressIntOnly);
+            this.tbStrippingLength.KeyUp += new KeyEventHandler(this.KeyUpNextOnEnter);
             // 
-            // textBox4
+            // tbWireColor
             // 
-            this.textBox4.BackColor = System.Drawing.Color.Black;
-            this.textBox4.DrawMode = DrawMode.OwnerDrawFixed;
-            this.textBox4.ForeColor = System.Drawing.Color.Gray;
-            this.textBox4.FormattingEnabled = true;
-            resources.ApplyResources(this.textBox4, "textBox4");
-            this.textBox4.Name = "textBox4";
-            this.textBox4.SelectedBackColor = System.Drawing.Color.LightBlue;
+            this.tbWireColor.BackColor = System.Drawing.Color.Black;
+            this.tbWireColor.DrawMode = DrawMode.OwnerDrawFixed;
+            this.tbWireColor.ForeColor = System.Drawing.Color.Gray;
+            this.tbWireColor.FormattingEnabled = true;
+            resources.ApplyResources(this.tbWireColor, "tbWireColor");
+            this.tbWireColor.Name = "tbWireColor";
+            this.tbWireColor.SelectedBackColor = System.Drawing.Color.LightBlue;
             // 
             // FormEdit
             // 
@@ -1966,7 +1964,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.Controls.Add(this.lblBeschriftungsposition);
             this.Controls.Add(this.cmbLabelingPosQuelle);
             this.Controls.Add(this.txtInfo);
-            this.Controls.Add(this.textBox15);
+            this.Controls.Add(this.tbBundle);
             this.Controls.Add(this.label9);
             this.Controls.Add(this.label10);
             this.Controls.Add(this.lblEndBearbeitungZiel);
@@ -1974,7 +1972,7 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.Controls.Add(this.lblEndBearbeitungQuelle);
             this.Controls.Add(this.tbWireEndSource);
             this.Controls.Add(this.tbWireCrosssection);
-            this.Controls.Add(this.textBox6);
+            this.Controls.Add(this.tbLabelTarget);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.textBoxUBMK);
             this.Controls.Add(this.label7);
@@ -1989,19 +1987,19 @@ tbWireCrosssection.SelectedIndex == 10 ? "4.00" : tbWireCrosssection.SelectedInd
             this.Controls.Add(this.textBoxFZ);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.btnEditOK);
-            this.Controls.Add(this.textBox7);
-            this.Controls.Add(this.textBox4);
-            this.Controls.Add(this.textBox12);
-            this.Controls.Add(this.textBox10);
-            this.Controls.Add(this.textBox9);
-            this.Controls.Add(this.textBox8);
-            this.Controls.Add(this.textBox5);
-            this.Controls.Add(this.textBox2);
-            this.Controls.Add(this.textBox1);
+            this.Controls.Add(this.tbMarkerType);
+            this.Controls.Add(this.tbWireColor);
+            this.Controls.Add(this.tbFerruleColor);
+            this.Controls.Add(this.tbStrippingLength);
+            this.Controls.Add(this.tbWireMarkerCount);
+            this.Controls.Add(this.tbTextPosition);
+            this.Controls.Add(this.tbLabelSource);
+            this.Controls.Add(this.tbWireCount);
+            this.Controls.Add(this.tbWireLength);
             this.Controls.Add(this.lblAEHFarbe);
             this.Controls.Add(this.lblStrippingLength);
             this.Controls.Add(this.lblMarkerCount);
-            this.Controls.Add(this.lblTestPosition);
+            this.Controls.Add(this.lblTextPosition);
             this.Controls.Add(this.label6);
             this.Controls.Add(this.lblText);
             this.Controls.Add(this.LblWireColor);

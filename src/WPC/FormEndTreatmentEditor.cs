@@ -27,7 +27,7 @@ namespace WPC
 
         SettingsWPFTool _settings;
         private Dictionary<(XNode, string), List<XNode>> _treatmentDefaults = new Dictionary<(XNode, string), List<XNode>>();
-        private string[] _sCategrories = new string[] { Properties.Resources.none, Properties.Resources.stripping, Properties.Resources.AEH_Standard0, Properties.Resources.AEH_OKK0, Properties.Resources.AEH_twin0, Properties.Resources.Insulated_ring_lug0, Properties.Resources.Insulated_Fork_lug0, Properties.Resources.Insulated_pin_lug0, Properties.Resources.Insulated_flat_male_lug0, Properties.Resources.Insulated_flat_female_lug0 };
+        private string[] _sCategories = new string[] { Properties.Resources.none, Properties.Resources.stripping, Properties.Resources.AEH_Standard0, Properties.Resources.AEH_OKK0, Properties.Resources.AEH_twin0, Properties.Resources.Insulated_ring_lug0, Properties.Resources.Insulated_Fork_lug0, Properties.Resources.Insulated_pin_lug0, Properties.Resources.Insulated_flat_male_lug0, Properties.Resources.Insulated_flat_female_lug0 };
 
         public enum eCategories
         {
@@ -168,11 +168,11 @@ namespace WPC
             {
                 // Matches when the enum name contains the node text, not the reverse, so a short
                 // node text such as "AEH" maps to the first member that contains it, AEH_Standard.
-                // The index into _sCategrories relies on that array listing its resources in the
+                // The index into _sCategories relies on that array listing its resources in the
                 // same order as eCategories.
                 if (ecat.ToString().Contains(node.Text))
                 {
-                    sNewNodeText = _sCategrories[(int)ecat];
+                    sNewNodeText = _sCategories[(int)ecat];
                     break;
                 }
             }

@@ -132,13 +132,13 @@ namespace WPC
 
                     dlg.TbWireColor = CurrentRow.Cells[9].Value?.ToString();
 
-                    dlg.TextBox5 = CurrentRow.Cells[11].Value?.ToString();
-                    dlg.TextBox6 = CurrentRow.Cells[19].Value?.ToString();
+                    dlg.TbLabelSource = CurrentRow.Cells[11].Value?.ToString();
+                    dlg.TbLabelTarget = CurrentRow.Cells[19].Value?.ToString();
 
 
-                    dlg.TextBox7 = CurrentRow.Cells[20].Value?.ToString();
+                    dlg.TbMarkerType = CurrentRow.Cells[20].Value?.ToString();
                     // Cell 21 feeds both this field and LabelingPos below.
-                    dlg.TextBox8 = CurrentRow.Cells[21]?.Value?.ToString();
+                    dlg.TbTextPosition = CurrentRow.Cells[21]?.Value?.ToString();
                     dlg.TbWireMarkerCount = CurrentRow.Cells[22].Value?.ToString();
 
                     // These count checks let a grid with fewer columns leave the matching fields
@@ -155,7 +155,7 @@ namespace WPC
                     if (CurrentRow.Cells.Count > 47 && CurrentRow.Cells[47].Value != null)
                         dlg.TbDimensionSource = CurrentRow.Cells[47].Value.ToString();
 
-                    dlg.TextBox12 = CurrentRow.Cells[26].Value?.ToString();
+                    dlg.TbFerruleColor = CurrentRow.Cells[26].Value?.ToString();
 
                     if (CurrentRow.Cells.Count > 25 && CurrentRow.Cells[25].Value != null)
                         dlg.TbWireEndTarget = CurrentRow.Cells[25].Value.ToString();
@@ -170,37 +170,37 @@ namespace WPC
                         dlg.TbDimensionTarget = CurrentRow.Cells[48].Value.ToString();
 
                     if (CurrentRow.Cells[34].Value != null)
-                        dlg.TextBox15 = CurrentRow.Cells[34].Value.ToString();
+                        dlg.TbBundle = CurrentRow.Cells[34].Value.ToString();
 
                     if (CurrentRow.Cells[35].Value != null)
-                        dlg.TextBox17 = CurrentRow.Cells[35].Value.ToString();
+                        dlg.TbParameter1 = CurrentRow.Cells[35].Value.ToString();
 
                     if (CurrentRow.Cells[36].Value != null)
-                        dlg.TextBox18 = CurrentRow.Cells[36].Value.ToString();
+                        dlg.TbParameter2 = CurrentRow.Cells[36].Value.ToString();
 
                     if (CurrentRow.Cells[37].Value != null)
-                        dlg.TextBox19 = CurrentRow.Cells[37].Value.ToString();
+                        dlg.TbParameter3 = CurrentRow.Cells[37].Value.ToString();
 
                     if (CurrentRow.Cells[38].Value != null)
-                        dlg.TextBox20 = CurrentRow.Cells[38].Value.ToString();
+                        dlg.TbParameter4 = CurrentRow.Cells[38].Value.ToString();
 
                     if (CurrentRow.Cells[39].Value != null)
-                        dlg.TextBox21 = CurrentRow.Cells[39].Value.ToString();
+                        dlg.TbParameter5 = CurrentRow.Cells[39].Value.ToString();
 
                     if (CurrentRow.Cells[40].Value != null)
-                        dlg.TextBox22 = CurrentRow.Cells[40].Value.ToString();
+                        dlg.TbParameter6 = CurrentRow.Cells[40].Value.ToString();
 
                     if (CurrentRow.Cells[41].Value != null)
-                        dlg.TextBox23 = CurrentRow.Cells[41].Value.ToString();
+                        dlg.TbParameter7 = CurrentRow.Cells[41].Value.ToString();
 
                     if (CurrentRow.Cells[42].Value != null)
-                        dlg.TextBox24 = CurrentRow.Cells[42].Value.ToString();
+                        dlg.TbParameter8 = CurrentRow.Cells[42].Value.ToString();
 
                     if (CurrentRow.Cells[43].Value != null)
-                        dlg.TextBox25 = CurrentRow.Cells[43].Value.ToString();
+                        dlg.TbParameter9 = CurrentRow.Cells[43].Value.ToString();
 
                     if (CurrentRow.Cells[44].Value != null)
-                        dlg.TextBox26 = CurrentRow.Cells[44].Value.ToString();
+                        dlg.TbParameter10 = CurrentRow.Cells[44].Value.ToString();
 
                     if (CurrentRow.Cells[21].Value != null)
                         dlg.LabelingPos = CurrentRow.Cells[21].Value.ToString();

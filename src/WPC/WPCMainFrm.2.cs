@@ -41,32 +41,32 @@ namespace WPC
                 CurrentRow.Cells[28].Value = Glob.Mm2Awg(dlg.TbWireCrosssection);
                 CurrentRow.Cells[9].Value = dlg.TbWireColor;
 
-                CurrentRow.Cells[11].Value = dlg.TextBox5;
+                CurrentRow.Cells[11].Value = dlg.TbLabelSource;
 
-                CurrentRow.Cells[19].Value = dlg.TextBox6;
-                CurrentRow.Cells[20].Value = dlg.TextBox7;
+                CurrentRow.Cells[19].Value = dlg.TbLabelTarget;
+                CurrentRow.Cells[20].Value = dlg.TbMarkerType;
 
-                CurrentRow.Cells[21].Value = dlg.TextBox8;
+                CurrentRow.Cells[21].Value = dlg.TbTextPosition;
                 CurrentRow.Cells[22].Value = dlg.TbWireMarkerCount;
 
                 CurrentRow.Cells[23].Value = dlg.TbWireStrippingLengthSource;
                 CurrentRow.Cells[24].Value = dlg.TbWireEndSource;
 
-                CurrentRow.Cells[26].Value = dlg.TextBox12;
+                CurrentRow.Cells[26].Value = dlg.TbFerruleColor;
                 CurrentRow.Cells[27].Value = dlg.TbWireCrimpLengthSource;
                 CurrentRow.Cells[25].Value = dlg.TbWireEndTarget;
 
-                CurrentRow.Cells[34].Value = dlg.TextBox15;
-                CurrentRow.Cells[35].Value = dlg.TextBox17;
-                CurrentRow.Cells[36].Value = dlg.TextBox18;
-                CurrentRow.Cells[37].Value = dlg.TextBox19;
-                CurrentRow.Cells[38].Value = dlg.TextBox20;
-                CurrentRow.Cells[39].Value = dlg.TextBox21;
-                CurrentRow.Cells[40].Value = dlg.TextBox22;
-                CurrentRow.Cells[41].Value = dlg.TextBox23;
-                CurrentRow.Cells[42].Value = dlg.TextBox24;
-                CurrentRow.Cells[43].Value = dlg.TextBox25;
-                CurrentRow.Cells[44].Value = dlg.TextBox26;
+                CurrentRow.Cells[34].Value = dlg.TbBundle;
+                CurrentRow.Cells[35].Value = dlg.TbParameter1;
+                CurrentRow.Cells[36].Value = dlg.TbParameter2;
+                CurrentRow.Cells[37].Value = dlg.TbParameter3;
+                CurrentRow.Cells[38].Value = dlg.TbParameter4;
+                CurrentRow.Cells[39].Value = dlg.TbParameter5;
+                CurrentRow.Cells[40].Value = dlg.TbParameter6;
+                CurrentRow.Cells[41].Value = dlg.TbParameter7;
+                CurrentRow.Cells[42].Value = dlg.TbParameter8;
+                CurrentRow.Cells[43].Value = dlg.TbParameter9;
+                CurrentRow.Cells[44].Value = dlg.TbParameter10;
 
                 CurrentRow.Cells[21].Value = dlg.LabelingPos;
                 //Prepare Source/Target entsprechend der Heatshrink-Seite übernehmen

@@ -18,10 +18,10 @@ namespace WPC.Tests
         {
             MainWindow.Answering(() => MainWindow.Click(frm, "BtnAdd_Click"), MainWindow.Fill(form =>
             {
-                MainWindow.Find<TextBox>(form, "textBox1").Text = sLength;
-                MainWindow.Find<TextBox>(form, "textBox2").Text = "2";
+                MainWindow.Find<TextBox>(form, "tbWireLength").Text = sLength;
+                MainWindow.Find<TextBox>(form, "tbWireCount").Text = "2";
                 MainWindow.Find<ComboBox>(form, "tbWireCrosssection").SelectedIndex = 4;
-                MainWindow.Find<ComboBox>(form, "textBox4").SelectedItem = "RD";
+                MainWindow.Find<ComboBox>(form, "tbWireColor").SelectedItem = "RD";
                 MainWindow.Find<ComboBox>(form, "tbWireEndSource").SelectedItem = Resources.AEH_Standard;
                 MainWindow.Find<ComboBox>(form, "tbWireEndTarget").SelectedItem = Resources.stripping;
             }, "btnEditOK"));
@@ -45,7 +45,7 @@ namespace WPC.Tests
             frm.DataView.CurrentCell = row.Cells[0];
             MainWindow.Answering(() => MainWindow.Click(frm, "BtnReplace_Click"), MainWindow.Fill(form =>
             {
-                MainWindow.Find<TextBox>(form, "textBox2").Text = "3";
+                MainWindow.Find<TextBox>(form, "tbWireCount").Text = "3";
                 MainWindow.Find<ComboBox>(form, "tbCrimpLengthSource").SelectedItem = "10";
                 MainWindow.Find<ComboBox>(form, "tbWireEndTarget").SelectedItem = Resources.Insulated_ring_lug;
             }, "btnEditOK"));
@@ -69,12 +69,12 @@ namespace WPC.Tests
             frm.DataView.CurrentCell = frm.DataView.Rows[0].Cells[0];
             MainWindow.Answering(() => MainWindow.Click(frm, "BtnReplace_Click"), MainWindow.Fill(form =>
             {
-                MainWindow.Find<TextBox>(form, "textBox2").Text = "5";
+                MainWindow.Find<TextBox>(form, "tbWireCount").Text = "5";
                 MainWindow.Find<Button>(form, "btnNext").PerformClick();
-                Assert.Equal("800", MainWindow.Find<TextBox>(form, "textBox1").Text);
-                MainWindow.Find<TextBox>(form, "textBox2").Text = "7";
+                Assert.Equal("800", MainWindow.Find<TextBox>(form, "tbWireLength").Text);
+                MainWindow.Find<TextBox>(form, "tbWireCount").Text = "7";
                 MainWindow.Find<Button>(form, "btnPrevious").PerformClick();
-                Assert.Equal("5", MainWindow.Find<TextBox>(form, "textBox2").Text);
+                Assert.Equal("5", MainWindow.Find<TextBox>(form, "tbWireCount").Text);
             }, "btnEditOK"));
             Assert.Equal(new object[] { "1500", "5" }, Cells(frm.DataView.Rows[0], 6, 7));
             Assert.Equal(new object[] { "800", "7", "1.50", "RD", "1", "8" }, Cells(frm.DataView.Rows[1], 6, 7, 8, 9, 24, 27));
