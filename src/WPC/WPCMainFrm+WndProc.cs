@@ -23,7 +23,7 @@ namespace WPC
         /// reports as the resize corner. Both use this value, so they stay aligned.
         /// </summary>
         private int _cGrip = 16;                  // grip size
-        private string _headerText = "Wire Processing Center";
+        private string _headerText = ToolName;
 
         public DataGridView DataView
         {
@@ -50,38 +50,31 @@ namespace WPC
                 //Draw the image
                 e.Graphics.DrawImage(_bmpLogo, -1, -1);
 
-                using var ft = new Font("Arial", 16);
-               
-                using var brxBrush = new SolidBrush(Color.Black);
-
                 //Draw the text
                 this.MakeHeader(e.Graphics);
               
             }
         }
 
-        private void MakeHeader(Graphics e)
+        private void MakeHeader(Graphics g)
         {
-            var strHeader = this._headerText;
-
             using Font fontHeader = new Font("Arial", 10);
 
             using SolidBrush brxBrush = new SolidBrush(Color.DarkGray);
 
-            Size sise = TextRenderer.MeasureText(_headerText, fontHeader);
+            Size size = TextRenderer.MeasureText(_headerText, fontHeader);
 
             // Centred on the full window width. The title is not drawn at widths of 580 or less.
-            float x = (this.Width - sise.Width)/2 ;
+            float x = (this.Width - size.Width)/2 ;
             float y = 5;
-            float w = sise.Width;
-            float h = sise.Height;
+            float w = size.Width;
+            float h = size.Height;
             RectangleF rect = new RectangleF(x, y, w, h);
 
-            using var pen = new Pen(Color.Black);
             //Draw the text
             if (this.Width > 580)
             {
-                e.DrawString(strHeader, fontHeader, brxBrush, rect);
+                g.DrawString(_headerText, fontHeader, brxBrush, rect);
             }
         }
 
@@ -90,14 +83,13 @@ namespace WPC
 
 
         /// <summary> 
-        /// WndProcroc 
+        /// WndProc 
         /// </summary> 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == 0x83E9)
+            if (m.Msg == ConstElem.WM_WI_ConnectionOK)
             {
-                Type type = typeof(TCPMessage);
-                TCPMessage message = (TCPMessage)m.GetLParam(type);
+                TCPMessage message = (TCPMessage)m.GetLParam(typeof(TCPMessage));
 #pragma warning disable 618
                 MessageBox.Show(WPC.Properties.Resources.Verbindung_ist_hergestellt);
 #pragma warning restore 618
@@ -145,12 +137,12 @@ namespace WPC
         /// <summary>
         /// Closing the main window ends the application; FormClosed saves the settings.
         /// </summary>
-        private void PictureBox1_Click(object sender, EventArgs e)
+        private void PicBoxClose_Click(object sender, EventArgs e)
         {
             Close();
         }
 
-        private void PictureBox2_Click(object sender, EventArgs e)
+        private void PicBoxMax_Click(object sender, EventArgs e)
         {
             if (WindowState != FormWindowState.Maximized)
             {
@@ -165,7 +157,7 @@ namespace WPC
             }
         }
 
-        private void PictureBox1_Click_1(object sender, EventArgs e)
+        private void PicBMin_Click(object sender, EventArgs e)
         {
             WindowState = FormWindowState.Minimized;
         }

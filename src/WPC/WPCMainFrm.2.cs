@@ -112,7 +112,7 @@ namespace WPC
                 _dataGridViewRowsCopy.Add(rowCopy);
             }
         }
-        private void PacedSelectedRows()
+        private void PasteSelectedRows()
         {
             if (_dataGridViewRowsCopy.Count > 0)
             {
@@ -150,7 +150,7 @@ namespace WPC
             }
         }
 
-        private void DataGridView_DoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void DataGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // A double click on the placeholder row adds a wire, on any other row it edits that
             // wire.
@@ -242,18 +242,18 @@ namespace WPC
                         xmlDoc.Load(tempDirectory + "\\" + filename);
                         // Only a document whose first node is the "WPC" element is read. Anything
                         // else loads no rows and shows no error.
-                        XmlNode xmlNode0 = xmlDoc.FirstChild;
-                        if (xmlNode0 != null && xmlNode0.Name == "WPC")
+                        XmlNode rootNode = xmlDoc.FirstChild;
+                        if (rootNode != null && rootNode.Name == "WPC")
                         {
                             // ProjectName is required. A missing attribute throws and ends in the
                             // read error below.
-                            string sProjectName = xmlNode0.Attributes["ProjectName"].InnerText;
+                            string sProjectName = rootNode.Attributes["ProjectName"].InnerText;
                             txtBProjectName.Text = sProjectName.Replace("'", "\"");
 
                             sProjectName = "";
-                            if(xmlNode0.Attributes["pdfFile"] != null)
+                            if(rootNode.Attributes["pdfFile"] != null)
                             {
-                                sProjectName = xmlNode0.Attributes["pdfFile"].InnerText;
+                                sProjectName = rootNode.Attributes["pdfFile"].InnerText;
                             }
                             txtBPdfFile.Text = sProjectName.Replace("'", "\"");
                             // Filter index defaults to 0. A non-numeric or out-of-range stored
@@ -261,7 +261,7 @@ namespace WPC
                             cmbUserFilter.SelectedIndex = 0;
                             try
                             {
-                                sProjectName = xmlNode0.Attributes["UserFilter"]?.InnerText;
+                                sProjectName = rootNode.Attributes["UserFilter"]?.InnerText;
                                 if (!string.IsNullOrEmpty(sProjectName))
                                 {
                                     cmbUserFilter.SelectedIndex = Convert.ToInt32(sProjectName);
@@ -275,7 +275,7 @@ namespace WPC
                             // Each child element is one wire row, whatever its element name.
                             // Attributes 1 to 28 are required: a missing one throws, and rows
                             // already added stay in the grid.
-                            foreach (XmlNode xmlNode in xmlNode0.ChildNodes)
+                            foreach (XmlNode xmlNode in rootNode.ChildNodes)
                             {
                                 string Col01 = xmlNode.Attributes[_mapMerkmalCol[Merkmale.VFunktionaleZuordnungQ]].InnerText;
                                 string Col02 = xmlNode.Attributes[_mapMerkmalCol[Merkmale.VAnlageQ]].InnerText;
@@ -468,17 +468,17 @@ namespace WPC
                                             {
                                                 // Dimension nodes fill only the dimension field. Any
                                                 // other node is treated as a crimp value.
-                                                if (defaultNode?.Name?.ToString()?.Contains("Dimensions") == true)
+                                                if (defaultNode.Name.ToString().Contains("Dimensions"))
                                                 {
                                                     //Dimension setzen
                                                     if (Col48 == "")
-                                                        Col48 = defaultNode.Value.ToString().Replace(" ", "");
+                                                        Col48 = defaultNode.Value.Replace(" ", "");
                                                 }
                                                 else
                                                 {
                                                     //Crimp setzen
                                                     if (Col24 == "")
-                                                        Col24 = defaultNode.Value.ToString().Replace(" ", "");
+                                                        Col24 = defaultNode.Value.Replace(" ", "");
                                                     if (Col48 == "")
                                                         Col48 = "0";
                                                 }
@@ -531,11 +531,11 @@ namespace WPC
                                             break;
                                         default:
                                             {
-                                                if (defaultNodeTarget.Name?.ToString()?.Contains("Dimensions") == true)
+                                                if (defaultNodeTarget.Name.ToString().Contains("Dimensions"))
                                                 {
                                                     //Dimension setzen
                                                     if (Col49 == "")
-                                                        Col49 = defaultNodeTarget?.Value.ToString().Replace(" ", "");
+                                                        Col49 = defaultNodeTarget.Value.Replace(" ", "");
                                                 }
                                                 else
                                                 {
@@ -636,8 +636,7 @@ namespace WPC
                 // A grid holding only the placeholder row is not saved, and no message is shown.
                 if (dataGridView.Rows.Count > 1)
                 {
-                    DialogResult result = saveFileDialogWPC.ShowDialog();
-                    if (result == DialogResult.OK)
+                    if (saveFileDialogWPC.ShowDialog() == DialogResult.OK)
                     {
                         bOk = SaveProject2File(saveFileDialogWPC.FileName);
                     }
@@ -766,23 +765,19 @@ namespace WPC
         }
         private bool DoZipFile(string TempDir, string FileName)
         {
-            bool bOk = true;
-            string sDirToZip = TempDir;
-            string sZipFileName = FileName;
             // Always returns true. Failures surface as exceptions, which RbbSave_Click shows in
             // full.
-            ZipFile.CreateFromDirectory(sDirToZip, sZipFileName);
-            return bOk;
+            ZipFile.CreateFromDirectory(TempDir, FileName);
+            return true;
         }
         private bool UnZipFile(string TempDir, string sZipFileName)
         {
             try
             {
-                bool bOk = true;
                 // Any extraction failure turns into false, so the caller skips parsing and shows
                 // the read error.
                 ZipFile.ExtractToDirectory(sZipFileName, TempDir);
-                return bOk;
+                return true;
             }
             catch (Exception)
             {
@@ -858,10 +853,9 @@ namespace WPC
             {
                 return;
             }
-            DialogResult result = openFileDialogeEPLAN.ShowDialog();
-            if(result == DialogResult.OK)
+            if(openFileDialogEPLAN.ShowDialog() == DialogResult.OK)
             {
-                string sFileName = openFileDialogeEPLAN.FileName;
+                string sFileName = openFileDialogEPLAN.FileName;
                 ShowPanel();
                 ImportEplanFile(sFileName, false);
             }

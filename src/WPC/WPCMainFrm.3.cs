@@ -60,18 +60,18 @@ namespace WPC
                         if (i == 0)
                         {
                             // Übernahme des Projektnamen
-                            string td = "";
+                            string sProjectName = "";
                             try
                             {
                                 // A first line too short for field 19 leaves the project name
                                 // empty instead of failing.
-                                td = splittadern[i][19];
+                                sProjectName = splittadern[i][19];
                             }
                             catch
                             {
                             }
                             // Single quotes in the project name are turned into double quotes.
-                            txtBProjectName.Text = td.Replace("\'", "\"");
+                            txtBProjectName.Text = sProjectName.Replace("\'", "\"");
                         }
 
                         string sSrc = "";
@@ -91,12 +91,12 @@ namespace WPC
                         string sMarkerTyp = "";
                         string sSrcM = "";
                         string sDestM = "";
-                        string sSrcLbl = "1";
-                        string sDestLbl = "1";
+                        string sSrcCategory = "1";
+                        string sDestCategory = "1";
                         string sSrcPotential = "";
                         string sDestPotential = "";
                         string sSrcLength = "";
-                        string sDestLength = "0";
+                        string sWireCount = "0";
                         string sSrcCC = "";
                         string sDestCC = "";
                         string sSrcTreatment = "";
@@ -133,15 +133,15 @@ namespace WPC
                         // Port
                         sSrcPort = splittadern[i][6];
                         sDestPort = splittadern[i][16];
-                        // Fields 20 and 21 are the source and destination label numbers. If the
+                        // Fields 20 and 21 are the source and destination end-treatment numbers. If the
                         // line is too short or the field is blank, each defaults to "1".
                         if (splittadern[i].Count() > 20)
-                            sSrcLbl = splittadern[i][20];
+                            sSrcCategory = splittadern[i][20];
                         if (splittadern[i].Count() > 21)
-                            sDestLbl = splittadern[i][21];
+                            sDestCategory = splittadern[i][21];
 
-                        if (sSrcLbl.Trim() == "") sSrcLbl = "1";
-                        if (sDestLbl.Trim() == "") sDestLbl = "1";
+                        if (sSrcCategory.Trim() == "") sSrcCategory = "1";
+                        if (sDestCategory.Trim() == "") sDestCategory = "1";
 
                         // Länge der Adern
                         string tlength = splittadern[i][7];// Länge
@@ -183,7 +183,7 @@ namespace WPC
                         }
                         // Every imported wire gets "1" in cell 7, replacing the "0" set when the
                         // variables are declared.
-                        sDestLength = "1";
+                        sWireCount = "1";
 
                         // Wird nicht exportiert in Eplan
                         sSrcCC = "";
@@ -241,7 +241,6 @@ namespace WPC
                         string sDestTerminal = splittadern[i][8];
                         // Potenzial
                         string sPotential = splittadern[i][17];
-                        string sWireType = splittadern[i][9];
                         // Projektname
                         string sProject = splittadern[i][19];
                         // Quelle und Ziel=Klemme
@@ -408,7 +407,7 @@ namespace WPC
                             tdataGridRow.Cells[29].Value =
                                 Glob.Mm2Zoll(sSrcLength);
 
-                            tdataGridRow.Cells[7].Value = sDestLength;
+                            tdataGridRow.Cells[7].Value = sWireCount;
 
                             tdataGridRow.Cells[8].Value = sCrossSection;
                             tdataGridRow.Cells[28].Value = 
@@ -422,12 +421,12 @@ namespace WPC
                             tdataGridRow.Cells[23].Value = sSrcTreatment;
 
 
-                            tdataGridRow.Cells[24].Value = sSrcLbl;
+                            tdataGridRow.Cells[24].Value = sSrcCategory;
                             tdataGridRow.Cells[26].Value = sSrcContactSizeAndMeasuringMethod;
                             tdataGridRow.Cells[27].Value = sDestContactSizeAndMeasuringMethod;
                             tdataGridRow.Cells[10].Value = sDestTerminal;
                             tdataGridRow.Cells[18].Value = sPotential;
-                            tdataGridRow.Cells[25].Value = sDestLbl;
+                            tdataGridRow.Cells[25].Value = sDestCategory;
 
                             tdataGridRow.Cells[34].Value = sSrcContactSizeAndMeasuringMethodNr;
                             tdataGridRow.Cells[35].Value = sSrcContactSizeAndMeasuringMethodText;
@@ -444,31 +443,31 @@ namespace WPC
                             tdataGridRow.Cells[44].Value = sAdditionalInfo2;
 
                             // prüfen ob Quelle und / oder Ziel gelesen wird
-                            int index = 0;
+                            int iAnz = 0;
                             // The Quelle and Ziel checkboxes decide which of the two composed
                             // labels are written into the row. A label that is not selected leaves
                             // its cell empty.
                             if (_formBeschriftungdlg.Quelle)
                             {
                                 tdataGridRow.Cells[11].Value = sSrcM;
-                                index++;
+                                iAnz++;
                             }
                             if (_formBeschriftungdlg.Ziel)
                             {
                                 tdataGridRow.Cells[19].Value = sDestM;
-                                index++;
+                                iAnz++;
                             }
 
-                            // int.Parse throws on a label value that is not a whole number. Fields
+                            // int.Parse throws on an end-treatment value that is not a whole number. Fields
                             // 20 and 21 must hold digits or be blank, and blanks become "1" above.
                             // Enum.GetName returns null for a number not defined in eCategories,
                             // and that null then reaches the switch below, where it falls through
                             // to the default case.
-                            string temp_SrcCC = Enum.GetName(typeof(FormEdit.eCategories), int.Parse(sSrcLbl));
-                            string temp_DestCC = Enum.GetName(typeof(FormEdit.eCategories), int.Parse(sDestLbl));
-                            List<XElement> tSrctreatmentsList = _wireCrossSectionManager.GetDefaultNodesForTreatment(sCrossSection, temp_SrcCC);
+                            string qCat = Enum.GetName(typeof(FormEdit.eCategories), int.Parse(sSrcCategory));
+                            string zCat = Enum.GetName(typeof(FormEdit.eCategories), int.Parse(sDestCategory));
+                            List<XElement> tSrctreatmentsList = _wireCrossSectionManager.GetDefaultNodesForTreatment(sCrossSection, qCat);
 
-                            List<XElement> tDesttreatmentsList = _wireCrossSectionManager.GetDefaultNodesForTreatment(sCrossSection, temp_DestCC);
+                            List<XElement> tDesttreatmentsList = _wireCrossSectionManager.GetDefaultNodesForTreatment(sCrossSection, zCat);
 
                             // Source defaults are the elements marked "0" or "2", and
                             // destination defaults are the ones marked "1" or "2". A "2"
@@ -481,7 +480,7 @@ namespace WPC
                             {
 
                                 // Check if the value is null or empty, set default value if needed
-                                switch (temp_SrcCC)
+                                switch (qCat)
                                 {
                                     case "none":
                                         // Each cell is only filled while it is still empty, so
@@ -525,7 +524,7 @@ namespace WPC
                                             case string t when t.Contains("Dimensions"):
                                                 if (string.IsNullOrEmpty(tdataGridRow.Cells[47].Value?.ToString()))
                                                 {
-                                                    tdataGridRow.Cells[47].Value = tSrcWiretreatmentsDefault?.Value.ToString().Replace(" ", "");
+                                                    tdataGridRow.Cells[47].Value = tSrcWiretreatmentsDefault.Value.Replace(" ", "");
                                                 }
                                                 if (string.IsNullOrEmpty(tdataGridRow.Cells[27].Value?.ToString()))
                                                 {
@@ -544,23 +543,23 @@ namespace WPC
                                                 break;
                                         }
                                         // Was is das eine Abisolierlänge oder aber ein mm Wert szenario
-                                        var element = tSrcWiretreatmentsDefault.Parent?.Name?.ToString().Replace(" ", "");
+                                        var sParentName = tSrcWiretreatmentsDefault.Parent?.Name?.ToString().Replace(" ", "");
                                         // The parent of the default element must carry a "value"
                                         // attribute. Its element name decides whether that value
                                         // is a stripping length (cell 23) or goes to cell 27.
-                                        var value = tSrcWiretreatmentsDefault.Parent.Attribute("value").Value.Replace(" ", "");
-                                        if (element.Contains("Abisolierlaenge"))
+                                        var sParentValue = tSrcWiretreatmentsDefault.Parent.Attribute("value").Value.Replace(" ", "");
+                                        if (sParentName.Contains("Abisolierlaenge"))
                                         {
                                             if (string.IsNullOrEmpty(tdataGridRow.Cells[23].Value?.ToString()))
                                             {
-                                                tdataGridRow.Cells[23].Value = value;
+                                                tdataGridRow.Cells[23].Value = sParentValue;
                                             }
                                         }
                                         else
                                         {
                                             if (string.IsNullOrEmpty(tdataGridRow.Cells[27].Value?.ToString()))
                                             {
-                                                tdataGridRow.Cells[27].Value = value;
+                                                tdataGridRow.Cells[27].Value = sParentValue;
                                             }
                                         }
                                         break;
@@ -574,7 +573,7 @@ namespace WPC
                                 {
 
                                     // Check if the value is null or empty, set default value if needed
-                                    switch (temp_DestCC)
+                                    switch (zCat)
                                     {
                                         case "none":
                                             if (string.IsNullOrEmpty(tdataGridRow.Cells[45].Value?.ToString()))
@@ -614,7 +613,7 @@ namespace WPC
                                                 case string t when t.Contains("Dimensions"):
                                                     if (string.IsNullOrEmpty(tdataGridRow.Cells[48].Value?.ToString()))
                                                     {
-                                                        tdataGridRow.Cells[48].Value = tDestWiretreatmentsDefault?.Value.ToString().Replace(" ", "");
+                                                        tdataGridRow.Cells[48].Value = tDestWiretreatmentsDefault.Value.Replace(" ", "");
                                                     }
                                                     if (string.IsNullOrEmpty(tdataGridRow.Cells[46].Value?.ToString()))
                                                     {
@@ -633,22 +632,22 @@ namespace WPC
                                                     break;
                                             }
                                             // Was is das eine Abisolierlänge oder aber ein mm Wert szenario
-                                            var element_dest = tDestWiretreatmentsDefault.Parent?.Name?.ToString().Replace(" ", "");
+                                            var sParentNameDest = tDestWiretreatmentsDefault.Parent?.Name?.ToString().Replace(" ", "");
                                             // The parent of the destination default must also
                                             // carry a "value" attribute.
-                                            var value_dest = tDestWiretreatmentsDefault.Parent.Attribute("value").Value.Replace(" ", "");
-                                            if (element_dest.Contains("Abisolierlaenge"))
+                                            var sParentValueDest = tDestWiretreatmentsDefault.Parent.Attribute("value").Value.Replace(" ", "");
+                                            if (sParentNameDest.Contains("Abisolierlaenge"))
                                             {
                                                 if (string.IsNullOrEmpty(tdataGridRow.Cells[45].Value?.ToString()))
                                                 {
-                                                    tdataGridRow.Cells[45].Value = value_dest;
+                                                    tdataGridRow.Cells[45].Value = sParentValueDest;
                                                 }
                                             }
                                             else
                                             {
                                                 if (string.IsNullOrEmpty(tdataGridRow.Cells[46].Value?.ToString()))
                                                 {
-                                                    tdataGridRow.Cells[46].Value = value_dest;
+                                                    tdataGridRow.Cells[46].Value = sParentValueDest;
                                                 }
                                             }
                                             break;
@@ -659,7 +658,7 @@ namespace WPC
                             tdataGridRow.Cells[26].Value = "0";
                             // Cell 22 ends up holding how many sides received a label, 0 to 2.
                             // This replaces the sDestCC value written above.
-                            tdataGridRow.Cells[22].Value = index.ToString();
+                            tdataGridRow.Cells[22].Value = iAnz.ToString();
                             addNewRows.Add(tdataGridRow);
                             _bProjectChanged = true;
                         }
@@ -826,7 +825,7 @@ namespace WPC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BnAutoSort_Click(object sender, EventArgs e)
+        private void BtnAutoSort_Click(object sender, EventArgs e)
         {
             // Die sortierung machen wir selber
             if (_order == SortOrder.None || _order == SortOrder.Descending)
@@ -904,19 +903,19 @@ namespace WPC
             }
 
             // 1. Check alle Spalten
-            string msg = "";
-            bool allHasBmKWig = false;
-            bool allHasBmKEtiUm = false;
+            string sErrorTxt = "";
+            bool bSelbevioCrimp = false;
+            bool bNoWireLength = false;
             // CheckList fills the two flags and the message. Each flag asks the user whether to
             // continue, and answering No stops the transfer before any XML is built.
-            if (CheckList(ref allHasBmKWig, ref allHasBmKEtiUm, ref msg))
+            if (CheckList(ref bSelbevioCrimp, ref bNoWireLength, ref sErrorTxt))
             {
-                if (allHasBmKWig && MessageBox.Show(Properties.Resources.Das_Projekt_enthält_mindestens1,
+                if (bSelbevioCrimp && MessageBox.Show(Properties.Resources.Das_Projekt_enthält_mindestens1,
                     "WPC", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
                 {
                     return;
                 }
-                if (allHasBmKEtiUm && MessageBox.Show(Properties.Resources.Das_Projekt_enthält_mindestens2,
+                if (bNoWireLength && MessageBox.Show(Properties.Resources.Das_Projekt_enthält_mindestens2,
                     "WPC", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.No)
                 {
                     return;
@@ -937,7 +936,7 @@ namespace WPC
             }
             else
             {
-                MessageBox.Show(msg, "WPC", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(sErrorTxt, "WPC", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

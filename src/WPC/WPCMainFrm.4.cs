@@ -152,10 +152,10 @@ namespace WPC
                            // A node whose name contains "Dimensions" feeds column 47, and any
                            // other node feeds the stripping length. That stripping-length value is
                            // written with its spaces kept, unlike in the Stripping case.
-                           if ((matchingElementLeft.Name?.ToString()).Contains("Dimensions"))
+                           if (matchingElementLeft.Name.ToString().Contains("Dimensions"))
                            {
                               if (string.IsNullOrWhiteSpace(spalten[47]))
-                                 spalten[47] = matchingElementLeft?.Value.ToString().Replace(" ", "");
+                                 spalten[47] = matchingElementLeft.Value.Replace(" ", "");
 
                               if (string.IsNullOrWhiteSpace(spalten[27]))
                                  spalten[27] = "0";
@@ -175,20 +175,20 @@ namespace WPC
                            // Abisolierlaenge changes nothing. After any other node the stripping
                            // length is already set, so only column 27 can take the parent value.
                            // The parent must carry a value attribute.
-                           var attribChild = matchingElementLeft.Parent?.Name?.ToString().Replace(" ", "");
-                           var valAttribChild = matchingElementLeft.Parent.Attribute("value").Value.Replace(" ", "");
+                           var sParentName = matchingElementLeft.Parent?.Name?.ToString().Replace(" ", "");
+                           var sParentValue = matchingElementLeft.Parent.Attribute("value").Value.Replace(" ", "");
 
 
 
-                           if ((attribChild).Contains("Abisolierlaenge"))
+                           if (sParentName.Contains("Abisolierlaenge"))
                            {
                               if (string.IsNullOrWhiteSpace(spalten[(int)Merkmale.VAbisolierLaenge]))
-                                 spalten[(int)Merkmale.VAbisolierLaenge] = valAttribChild;
+                                 spalten[(int)Merkmale.VAbisolierLaenge] = sParentValue;
                            }
                            else
                            {
                               if (string.IsNullOrWhiteSpace(spalten[27]))
-                                 spalten[27] = valAttribChild;
+                                 spalten[27] = sParentValue;
 
                            }
 
@@ -226,10 +226,10 @@ namespace WPC
 
                            break;
                         default:
-                           if ((matchingElementRight.Name?.ToString()).Contains("Dimensions"))
+                           if (matchingElementRight.Name.ToString().Contains("Dimensions"))
                            {
                               if (string.IsNullOrWhiteSpace(spalten[48]))
-                                 spalten[48] = matchingElementRight?.Value.ToString().Replace(" ", "");
+                                 spalten[48] = matchingElementRight.Value.Replace(" ", "");
 
                               if (string.IsNullOrWhiteSpace(spalten[46]))
                                  spalten[46] = "0";
@@ -245,18 +245,18 @@ namespace WPC
 
                            // Same rule as the left end: the parent's value only reaches column 45
                            // or 46 if it is still blank after the lines above.
-                           var attribChild = matchingElementRight.Parent?.Name?.ToString().Replace(" ", "");
-                           var valAttribChild = matchingElementRight.Parent.Attribute("value").Value.Replace(" ", "");
+                           var sParentName = matchingElementRight.Parent?.Name?.ToString().Replace(" ", "");
+                           var sParentValue = matchingElementRight.Parent.Attribute("value").Value.Replace(" ", "");
 
-                           if ((attribChild).Contains("Abisolierlaenge"))
+                           if (sParentName.Contains("Abisolierlaenge"))
                            {
                               if (string.IsNullOrWhiteSpace(spalten[45]))
-                                 spalten[45] = valAttribChild;
+                                 spalten[45] = sParentValue;
                            }
                            else
                            {
                               if (string.IsNullOrWhiteSpace(spalten[46]))
-                                 spalten[46] = valAttribChild;
+                                 spalten[46] = sParentValue;
                            }
 
                            break;
@@ -286,9 +286,7 @@ namespace WPC
 
       private void TxtBProjectName_KeyPress(object sender, KeyPressEventArgs e)
       {
-         Char m = '\'';
-         Char x = '"';
-         if (e.KeyChar == m || e.KeyChar == x)
+         if (e.KeyChar == '\'' || e.KeyChar == '"')
          {
             // Quotes typed into the project name are turned into an acute accent. Only keystrokes
             // pass through here, so pasted text is not changed.
@@ -386,16 +384,16 @@ namespace WPC
                   // B".
                   if (iRow == 1)
                   {
-                     String xy = "";
+                     String sProjectName = "";
                      foreach (Char c in spalten[0])
                      {
                         if (Char.IsDigit(c) || Char.IsLetter(c))
-                           xy = xy + c.ToString();
+                           sProjectName = sProjectName + c.ToString();
                         else
-                           xy = xy + " ";
+                           sProjectName = sProjectName + " ";
                      }
 
-                     txtBProjectName.Text = xy.Replace("'","\"");
+                     txtBProjectName.Text = sProjectName.Replace("'","\"");
                   }
                   else
                   {
@@ -432,9 +430,9 @@ namespace WPC
                      {
                      }
 
-                     String sXY1 = "";
-                     String sXY2 = "";
-                     String sXYTmp = "";
+                     String sSrcM = "";
+                     String sDestM = "";
+                     String sTrennzeichen = "";
 
                      // Pads the row to one entry per Merkmale value so every enum index used below
                      // is in range. A longer row is left as it is.
@@ -450,56 +448,56 @@ namespace WPC
                      // and BMK, with lst[1] "A1" and lst[4] "K3", gives "-A1-K3" for the source
                      // end. Source parts come from fields 1, 3, 4, 10 and 32, and target parts
                      // from 13, 15, 16, 18 and 33. Potenzial uses field 31 for both.
-                     foreach (BeschriftungsElementE3 Items in _formBeschriftungdlg.beschriftungsMusterE3)
+                     foreach (BeschriftungsElementE3 tElement in _formBeschriftungdlg.beschriftungsMusterE3)
                      {
-                        switch (Items.Typ)
+                        switch (tElement.Typ)
                         {
                            case FormBeschriftung.BeschrifungsTypE3.Trennzeichen:
 
-                              sXYTmp = Items.Value;
+                              sTrennzeichen = tElement.Value;
                               break;
 
                            case FormBeschriftung.BeschrifungsTypE3.InternesBMK:
                               
                               if(!String.IsNullOrEmpty(lst[32]))
-                                 sXY1 = sXY1 + sXYTmp + lst[32];
+                                 sSrcM = sSrcM + sTrennzeichen + lst[32];
                               if (!String.IsNullOrEmpty(lst[33]))
-                                 sXY2 = sXY2 + sXYTmp + lst[33];
+                                 sDestM = sDestM + sTrennzeichen + lst[33];
                               break;
 
                            case FormBeschriftung.BeschrifungsTypE3.Potenzial:
                               if (!String.IsNullOrEmpty(lst[31]))
-                                 sXY1 = sXY1 + sXYTmp + lst[31];
+                                 sSrcM = sSrcM + sTrennzeichen + lst[31];
                               if (!String.IsNullOrEmpty(lst[31]))
-                                 sXY2 = sXY2 + sXYTmp + lst[31];
+                                 sDestM = sDestM + sTrennzeichen + lst[31];
                               break;
 
                            case FormBeschriftung.BeschrifungsTypE3.NameDesZielanschlusses:
                               if (!String.IsNullOrEmpty(lst[10]))
-                                 sXY1 = sXY1 + sXYTmp + lst[10];
+                                 sSrcM = sSrcM + sTrennzeichen + lst[10];
                               if (!String.IsNullOrEmpty(lst[18]))
-                                 sXY2 = sXY2 + sXYTmp + lst[18];
+                                 sDestM = sDestM + sTrennzeichen + lst[18];
                               break;
 
                            case FormBeschriftung.BeschrifungsTypE3.Einbauort:
                               if (!String.IsNullOrEmpty(lst[3]))
-                                 sXY1 = sXY1 + sXYTmp + lst[3];
+                                 sSrcM = sSrcM + sTrennzeichen + lst[3];
                               if (!String.IsNullOrEmpty(lst[15]))
-                                 sXY2 = sXY2 + sXYTmp + lst[15];
+                                 sDestM = sDestM + sTrennzeichen + lst[15];
                               break;
 
                            case FormBeschriftung.BeschrifungsTypE3.Anlage:
                               if (!String.IsNullOrEmpty(lst[1]))
-                                 sXY1 = sXY1 + sXYTmp + lst[1];
+                                 sSrcM = sSrcM + sTrennzeichen + lst[1];
                               if (!String.IsNullOrEmpty(lst[13]))
-                                 sXY2 = sXY2 + sXYTmp + lst[13];
+                                 sDestM = sDestM + sTrennzeichen + lst[13];
                               break;
 
                            case FormBeschriftung.BeschrifungsTypE3.BMK:
                               if (!String.IsNullOrEmpty(lst[4]))
-                                 sXY1 = sXY1 + sXYTmp + lst[4];
+                                 sSrcM = sSrcM + sTrennzeichen + lst[4];
                               if (!String.IsNullOrEmpty(lst[16]))
-                                 sXY2 = sXY2 + sXYTmp + lst[16];
+                                 sDestM = sDestM + sTrennzeichen + lst[16];
                               break;
 
                         }
@@ -553,31 +551,28 @@ namespace WPC
                      int iAnz = 0;
                      if (_formBeschriftungdlg.Quelle)
                      {
-                        lst[(int)Merkmale.VBeschriftungQ] = sXY1;
+                        lst[(int)Merkmale.VBeschriftungQ] = sSrcM;
                         iAnz += 1;
                      }
 
                      if (_formBeschriftungdlg.Ziel)
                      {
-                        lst[(int)Merkmale.VBeschriftungZ] = sXY2;
+                        lst[(int)Merkmale.VBeschriftungZ] = sDestM;
                         iAnz += 1;
                      }
 
                      if (lst[26] == "")
                         lst[26] = "0";
 
-                     var sWireGauage = lst[8];
+                     var sWireGauge = lst[8];
 
-
-                     var sKbbCatLeft = lst[(int)Merkmale.VLeiterEndBearbeitung_Quelle];
-                     var sKbbCatRight = lst[(int)Merkmale.VLeiterEndBearbeitung_Ziel];
 
                      //Machine Matching...
-                     var qCat = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(sKbbCatLeft));
-                     var zCat = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(sKbbCatRight));
+                     var qCat = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(lst[(int)Merkmale.VLeiterEndBearbeitung_Quelle]));
+                     var zCat = Enum.GetName(typeof(FormEdit.eCategories), Int32.Parse(lst[(int)Merkmale.VLeiterEndBearbeitung_Ziel]));
 
-                     var processingStepsLeft = _wireCrossSectionManager.GetDefaultNodesForTreatment(sWireGauage, qCat);
-                     var processingStepsRight = _wireCrossSectionManager.GetDefaultNodesForTreatment(sWireGauage, zCat);
+                     var processingStepsLeft = _wireCrossSectionManager.GetDefaultNodesForTreatment(sWireGauge, qCat);
+                     var processingStepsRight = _wireCrossSectionManager.GetDefaultNodesForTreatment(sWireGauge, zCat);
 
                      XElement matchingElementLeft = processingStepsLeft.FirstOrDefault(element => element.Attribute("default")?.Value == "0" || element.Attribute("default")?.Value == "2");
 
@@ -613,10 +608,10 @@ namespace WPC
 
                               break;
                            default:
-                              if ((matchingElementLeft.Name?.ToString()).Contains("Dimensions"))
+                              if (matchingElementLeft.Name.ToString().Contains("Dimensions"))
                               {
                                  if (string.IsNullOrEmpty(lst[47]))
-                                    lst[47] = matchingElementLeft?.Value.ToString().Replace(" ", "");
+                                    lst[47] = matchingElementLeft.Value.Replace(" ", "");
 
                                  if (string.IsNullOrEmpty(lst[27]))
                                     lst[27] = "0";
@@ -633,18 +628,18 @@ namespace WPC
                               // Same as in the CSV import: the parent's value only fills a field
                               // still empty after the lines above, and the parent needs a value
                               // attribute.
-                              var attribChild = matchingElementLeft.Parent?.Name?.ToString().Replace(" ", "");
-                              var valAttribChild = matchingElementLeft.Parent.Attribute("value").Value.Replace(" ", "");
+                              var sParentName = matchingElementLeft.Parent?.Name?.ToString().Replace(" ", "");
+                              var sParentValue = matchingElementLeft.Parent.Attribute("value").Value.Replace(" ", "");
 
-                              if ((attribChild).Contains("Abisolierlaenge"))
+                              if (sParentName.Contains("Abisolierlaenge"))
                               {
                                  if (string.IsNullOrEmpty(lst[(int)Merkmale.VAbisolierLaenge]))
-                                    lst[(int)Merkmale.VAbisolierLaenge] = valAttribChild;
+                                    lst[(int)Merkmale.VAbisolierLaenge] = sParentValue;
                               }
                               else
                               {
                                  if (string.IsNullOrEmpty(lst[27]))
-                                    lst[27] = valAttribChild;
+                                    lst[27] = sParentValue;
                               }
 
                               break;
@@ -679,10 +674,10 @@ namespace WPC
                                  lst[48] = "0";
                               break;
                            default:
-                              if ((matchingElementRight.Name?.ToString()).Contains("Dimensions"))
+                              if (matchingElementRight.Name.ToString().Contains("Dimensions"))
                               {
                                  if (string.IsNullOrEmpty(lst[48]))
-                                    lst[48] = matchingElementRight?.Value.ToString().Replace(" ", "");
+                                    lst[48] = matchingElementRight.Value.Replace(" ", "");
 
                                  if (string.IsNullOrEmpty(lst[46]))
                                     lst[46] = "0";
@@ -696,18 +691,18 @@ namespace WPC
                                     lst[48] = "0";
                               }
 
-                              var attribChild = matchingElementRight.Parent?.Name?.ToString().Replace(" ", "");
-                              var valAttribChild = matchingElementRight.Parent.Attribute("value").Value.Replace(" ", "");
+                              var sParentName = matchingElementRight.Parent?.Name?.ToString().Replace(" ", "");
+                              var sParentValue = matchingElementRight.Parent.Attribute("value").Value.Replace(" ", "");
 
-                              if ((attribChild).Contains("Abisolierlaenge"))
+                              if (sParentName.Contains("Abisolierlaenge"))
                               {
                                  if (string.IsNullOrEmpty(lst[45]))
-                                    lst[45] = valAttribChild;
+                                    lst[45] = sParentValue;
                               }
                               else
                               {
                                  if (string.IsNullOrEmpty(lst[46]))
-                                    lst[46] = valAttribChild;
+                                    lst[46] = sParentValue;
                               }
 
                               break;
@@ -950,8 +945,7 @@ namespace WPC
                               // 102.5 becomes 102 and 103.5 becomes 104.
                               dNen = Math.Round(dNen);
 
-                              int iNen = Convert.ToInt32(dNen);
-                              dataGridViewRow.Cells[6].Value = (iNen).ToString();
+                              dataGridViewRow.Cells[6].Value = Convert.ToInt32(dNen).ToString();
                               dataGridViewRow.Cells[29].Value = Glob.Mm2Zoll(dataGridViewRow.Cells[6].Value.ToString());
                            }
                            catch { }
@@ -1019,8 +1013,7 @@ namespace WPC
             // File.Delete does not throw when the file does not exist.
             System.IO.File.Delete(sPath);
 
-            string sxText = this.CreateXMLAsString();
-            System.IO.File.WriteAllText(sPath, sxText);
+            System.IO.File.WriteAllText(sPath, this.CreateXMLAsString());
 
             // The quotes keep a path containing spaces together as one argument.
             MPrintProStarten(Settings.PrintToolPath, "\"" + sPath + "\"");

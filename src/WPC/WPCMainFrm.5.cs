@@ -16,11 +16,9 @@ namespace WPC
         private string CreateXMLAsString()
         {
 
-            string result = "";
-
             // The document is built by plain concatenation without line breaks. The leading blanks
             // in each piece are only padding inside one long line.
-            result = "<?xml version=\"1.0\" encoding=\"utf-8\" ?>" +
+            string result = "<?xml version=\"1.0\" encoding=\"utf-8\" ?>" +
                                "    <multiprint_import creator=\"WPC-TOOL\" version=\"1.5\" >" +
                                    "        <import lines=\"2\" collect=\"1\">";
 
@@ -141,13 +139,13 @@ namespace WPC
 
             if (e.KeyCode == Keys.V && e.Control)
             {
-                PacedSelectedRows();
+                PasteSelectedRows();
                 return;
 
             }
         }
         // Strg-A
-        private void Button1_Click_1(object sender, EventArgs e)
+        private void BtnSelectAll_Click(object sender, EventArgs e)
         {
             dataGridView.SelectAll();
         }
@@ -155,7 +153,7 @@ namespace WPC
 
 
         // PDF-Datei suchen
-        private void Button1_Click_2(object sender, EventArgs e)
+        private void BtnPdfFile_Click(object sender, EventArgs e)
         {
             if (openFileDialogPdfFile.ShowDialog() == DialogResult.OK)
             {
@@ -163,12 +161,12 @@ namespace WPC
             }
         }
 
-        private void Button2_Click(object sender, EventArgs e)
+        private void BtnUndo_Click(object sender, EventArgs e)
         {
             dataGridView.Undo();
         }
 
-        private void Button3_Click(object sender, EventArgs e)
+        private void BtnRedo_Click(object sender, EventArgs e)
         {
             dataGridView.Redo();
         }
@@ -180,10 +178,10 @@ namespace WPC
             if (dataGridView.SelectedRows.Count > 0)
             {
 
-                _formColorComboboxdlg?.Dispose();
-                _formColorComboboxdlg = new FormColorChooser();
+                _formColorChooserdlg?.Dispose();
+                _formColorChooserdlg = new FormColorChooser();
 
-                if (_formColorComboboxdlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (_formColorChooserdlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     ShowPanel();
 
@@ -207,9 +205,9 @@ namespace WPC
                                 // are still processed.
                                 try
                                 {
-                                    if (_formColorComboboxdlg.Auswahl != null)
+                                    if (_formColorChooserdlg.Auswahl != null)
                                     {
-                                        row.Cells[9].Value = _formColorComboboxdlg.Auswahl;
+                                        row.Cells[9].Value = _formColorChooserdlg.Auswahl;
                                     }
 
                                 }
@@ -462,7 +460,7 @@ namespace WPC
 
         }
 
-        private void RbbEndTreatment_click(object sender, EventArgs e)
+        private void RbbEndTreatment_Click(object sender, EventArgs e)
         {
             using FormEndTreatmentEditor formEndTreatmentEditor = new FormEndTreatmentEditor(_formDeviceListdlg, Settings);
             // Manual start position is required for the Location set next to take effect. The

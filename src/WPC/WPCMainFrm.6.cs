@@ -45,7 +45,7 @@ namespace WPC
 			this.ribbonButton19 = new System.Windows.Forms.RibbonButton();
 			this.ribbonButtonE3 = new System.Windows.Forms.RibbonButton();
 			this.ribbonButtonWSCAD = new System.Windows.Forms.RibbonButton();
-			this.ribbonButton4 = new System.Windows.Forms.RibbonButton();
+			this.ribbonButtonCSV = new System.Windows.Forms.RibbonButton();
 			this.rbnExport = new System.Windows.Forms.RibbonPanel();
 			this.rbnBtnMPPExport = new System.Windows.Forms.RibbonButton();
 			this.rbnTabDaten = new System.Windows.Forms.RibbonPanel();
@@ -57,7 +57,7 @@ namespace WPC
 			this.ribbonButton12 = new System.Windows.Forms.RibbonButton();
 			this.ribbonButton13 = new System.Windows.Forms.RibbonButton();
 			this.ribbonButton14 = new System.Windows.Forms.RibbonButton();
-			this.rrbShowProcessList = new System.Windows.Forms.RibbonButton();
+			this.rbbShowProcessList = new System.Windows.Forms.RibbonButton();
 			this.rbnDatenEdit = new System.Windows.Forms.RibbonPanel();
 			this.rbbEndbearbeitung = new System.Windows.Forms.RibbonButton();
 			this.ribbonButton17 = new System.Windows.Forms.RibbonButton();
@@ -86,10 +86,10 @@ namespace WPC
 			this.btnUndo = new System.Windows.Forms.Button();
 			this.label3 = new System.Windows.Forms.Label();
 			this.cmbUserFilter = new System.Windows.Forms.ComboBox();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnPdfFile = new System.Windows.Forms.Button();
 			this.label2 = new System.Windows.Forms.Label();
 			this.txtBPdfFile = new System.Windows.Forms.TextBox();
-			this.btnSellectAll = new System.Windows.Forms.Button();
+			this.btnSelectAll = new System.Windows.Forms.Button();
 			this.pnlProcessView = new System.Windows.Forms.Panel();
 			this.progressBar1 = new System.Windows.Forms.ProgressBar();
 			this.btnEdit = new System.Windows.Forms.Button();
@@ -160,7 +160,7 @@ namespace WPC
 			this.ribbonButton8 = new System.Windows.Forms.RibbonButton();
 			this.ribbonButton20 = new System.Windows.Forms.RibbonButton();
 			this.openFileDialogPdfFile = new System.Windows.Forms.OpenFileDialog();
-			this.openFileDialogeEPLAN = new System.Windows.Forms.OpenFileDialog();
+			this.openFileDialogEPLAN = new System.Windows.Forms.OpenFileDialog();
 			this.ribbonTab1 = new System.Windows.Forms.RibbonTab();
 			this.eplanMerkmaleBindingSource = new System.Windows.Forms.BindingSource(this.components);
 			pnlSettings = new System.Windows.Forms.RibbonPanel();
@@ -312,7 +312,7 @@ namespace WPC
 			resources.ApplyResources(this.rbbNew, "rbbNew");
 			this.rbbNew.DoubleClick += new System.EventHandler(this.RbbNew_DoubleClick);
 			this.rbbNew.Click += new System.EventHandler(this.RbbNew_Click);
-			this.rbbNew.CanvasChanged += new System.EventHandler(this.PictureBox1_Click);
+			this.rbbNew.CanvasChanged += new System.EventHandler(this.PicBoxClose_Click);
 			// 
 			// ribbonTextBox1
 			// 
@@ -328,7 +328,7 @@ namespace WPC
 			this.pnlImport.Items.Add(this.rbnBtnEplanImport);
 			this.pnlImport.Items.Add(this.ribbonButtonE3);
 			this.pnlImport.Items.Add(this.ribbonButtonWSCAD);
-			this.pnlImport.Items.Add(this.ribbonButton4);
+			this.pnlImport.Items.Add(this.ribbonButtonCSV);
 			resources.ApplyResources(this.pnlImport, "pnlImport");
 			// 
 			// rbnBtnEplanImport
@@ -359,12 +359,12 @@ namespace WPC
 			resources.ApplyResources(this.ribbonButtonWSCAD, "ribbonButtonWSCAD");
 			this.ribbonButtonWSCAD.Click += new System.EventHandler(this.RbbReadCSVFile_Click);
 			// 
-			// ribbonButton4
+			// ribbonButtonCSV
 			// 
-			this.ribbonButton4.Image = ((System.Drawing.Image)(resources.GetObject("ribbonButton4.Image")));
-			this.ribbonButton4.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButton4.SmallImage")));
-			resources.ApplyResources(this.ribbonButton4, "ribbonButton4");
-			this.ribbonButton4.Click += new System.EventHandler(this.RbbReadCSVFile_Click);
+			this.ribbonButtonCSV.Image = ((System.Drawing.Image)(resources.GetObject("ribbonButtonCSV.Image")));
+			this.ribbonButtonCSV.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButtonCSV.SmallImage")));
+			resources.ApplyResources(this.ribbonButtonCSV, "ribbonButtonCSV");
+			this.ribbonButtonCSV.Click += new System.EventHandler(this.RbbReadCSVFile_Click);
 			// 
 			// rbnExport
 			// 
@@ -383,7 +383,7 @@ namespace WPC
 			// 
 			this.rbnTabDaten.ButtonMoreVisible = false;
 			this.rbnTabDaten.Items.Add(this.rbbUebertragen);
-			this.rbnTabDaten.Items.Add(this.rrbShowProcessList);
+			this.rbnTabDaten.Items.Add(this.rbbShowProcessList);
 			resources.ApplyResources(this.rbnTabDaten, "rbnTabDaten");
 			// 
 			// rbbUebertragen
@@ -441,12 +441,12 @@ namespace WPC
 			this.ribbonButton14.SmallImage = ((System.Drawing.Image)(resources.GetObject("ribbonButton14.SmallImage")));
 			resources.ApplyResources(this.ribbonButton14, "ribbonButton14");
 			// 
-			// rrbShowProcessList
+			// rbbShowProcessList
 			// 
-			this.rrbShowProcessList.Image = ((System.Drawing.Image)(resources.GetObject("rrbShowProcessList.Image")));
-			this.rrbShowProcessList.SmallImage = ((System.Drawing.Image)(resources.GetObject("rrbShowProcessList.SmallImage")));
-			resources.ApplyResources(this.rrbShowProcessList, "rrbShowProcessList");
-			this.rrbShowProcessList.Click += new System.EventHandler(this.RbbShowProcessList_Click);
+			this.rbbShowProcessList.Image = ((System.Drawing.Image)(resources.GetObject("rbbShowProcessList.Image")));
+			this.rbbShowProcessList.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbbShowProcessList.SmallImage")));
+			resources.ApplyResources(this.rbbShowProcessList, "rbbShowProcessList");
+			this.rbbShowProcessList.Click += new System.EventHandler(this.RbbShowProcessList_Click);
 			// 
 			// rbnDatenEdit
 			// 
@@ -535,7 +535,7 @@ namespace WPC
 			this.rbbEndTreatment.Image = ((System.Drawing.Image)(resources.GetObject("rbbEndTreatment.Image")));
 			this.rbbEndTreatment.SmallImage = ((System.Drawing.Image)(resources.GetObject("rbbEndTreatment.SmallImage")));
 			resources.ApplyResources(this.rbbEndTreatment, "rbbEndTreatment");
-			this.rbbEndTreatment.Click += new System.EventHandler(this.RbbEndTreatment_click);
+			this.rbbEndTreatment.Click += new System.EventHandler(this.RbbEndTreatment_Click);
 			// 
 			// rbnTabSystem
 			// 
@@ -615,21 +615,21 @@ namespace WPC
 			resources.ApplyResources(this.picBMin, "picBMin");
 			this.picBMin.Name = "picBMin";
 			this.picBMin.TabStop = false;
-			this.picBMin.Click += new System.EventHandler(this.PictureBox1_Click_1);
+			this.picBMin.Click += new System.EventHandler(this.PicBMin_Click);
 			// 
 			// picBoxMax
 			// 
 			resources.ApplyResources(this.picBoxMax, "picBoxMax");
 			this.picBoxMax.Name = "picBoxMax";
 			this.picBoxMax.TabStop = false;
-			this.picBoxMax.Click += new System.EventHandler(this.PictureBox2_Click);
+			this.picBoxMax.Click += new System.EventHandler(this.PicBoxMax_Click);
 			// 
 			// picBoxClose
 			// 
 			resources.ApplyResources(this.picBoxClose, "picBoxClose");
 			this.picBoxClose.Name = "picBoxClose";
 			this.picBoxClose.TabStop = false;
-			this.picBoxClose.Click += new System.EventHandler(this.PictureBox1_Click);
+			this.picBoxClose.Click += new System.EventHandler(this.PicBoxClose_Click);
 			// 
 			// panel2
 			// 
@@ -638,10 +638,10 @@ namespace WPC
 			this.panel2.Controls.Add(this.btnUndo);
 			this.panel2.Controls.Add(this.label3);
 			this.panel2.Controls.Add(this.cmbUserFilter);
-			this.panel2.Controls.Add(this.button1);
+			this.panel2.Controls.Add(this.btnPdfFile);
 			this.panel2.Controls.Add(this.label2);
 			this.panel2.Controls.Add(this.txtBPdfFile);
-			this.panel2.Controls.Add(this.btnSellectAll);
+			this.panel2.Controls.Add(this.btnSelectAll);
 			this.panel2.Controls.Add(this.pnlProcessView);
 			this.panel2.Controls.Add(this.btnEdit);
 			this.panel2.Controls.Add(this.lblProjektName);
@@ -663,7 +663,7 @@ namespace WPC
 			this.btnRedo.Image = global::WPC.Properties.Resources.redo_Icon;
 			this.btnRedo.Name = "btnRedo";
 			this.btnRedo.UseVisualStyleBackColor = true;
-			this.btnRedo.Click += new System.EventHandler(this.Button3_Click);
+			this.btnRedo.Click += new System.EventHandler(this.BtnRedo_Click);
 			// 
 			// btnUndo
 			// 
@@ -671,7 +671,7 @@ namespace WPC
 			this.btnUndo.Image = global::WPC.Properties.Resources.undoIcon;
 			this.btnUndo.Name = "btnUndo";
 			this.btnUndo.UseVisualStyleBackColor = true;
-			this.btnUndo.Click += new System.EventHandler(this.Button2_Click);
+			this.btnUndo.Click += new System.EventHandler(this.BtnUndo_Click);
 			// 
 			// label3
 			// 
@@ -691,12 +691,12 @@ namespace WPC
 			resources.ApplyResources(this.cmbUserFilter, "cmbUserFilter");
 			this.cmbUserFilter.Name = "cmbUserFilter";
 			// 
-			// button1
+			// btnPdfFile
 			// 
-			resources.ApplyResources(this.button1, "button1");
-			this.button1.Name = "button1";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.Button1_Click_2);
+			resources.ApplyResources(this.btnPdfFile, "btnPdfFile");
+			this.btnPdfFile.Name = "btnPdfFile";
+			this.btnPdfFile.UseVisualStyleBackColor = true;
+			this.btnPdfFile.Click += new System.EventHandler(this.BtnPdfFile_Click);
 			// 
 			// label2
 			// 
@@ -709,13 +709,13 @@ namespace WPC
 			this.txtBPdfFile.Name = "txtBPdfFile";
 			this.txtBPdfFile.TextChanged += new System.EventHandler(this.TxtBPdfFile_TextChanged);
 			// 
-			// btnSellectAll
+			// btnSelectAll
 			// 
-			this.btnSellectAll.BackColor = System.Drawing.Color.White;
-			resources.ApplyResources(this.btnSellectAll, "btnSellectAll");
-			this.btnSellectAll.Name = "btnSellectAll";
-			this.btnSellectAll.UseVisualStyleBackColor = false;
-			this.btnSellectAll.Click += new System.EventHandler(this.Button1_Click_1);
+			this.btnSelectAll.BackColor = System.Drawing.Color.White;
+			resources.ApplyResources(this.btnSelectAll, "btnSelectAll");
+			this.btnSelectAll.Name = "btnSelectAll";
+			this.btnSelectAll.UseVisualStyleBackColor = false;
+			this.btnSelectAll.Click += new System.EventHandler(this.BtnSelectAll_Click);
 			// 
 			// pnlProcessView
 			// 
@@ -753,7 +753,7 @@ namespace WPC
 			resources.ApplyResources(this.btnAutoSort, "btnAutoSort");
 			this.btnAutoSort.Name = "btnAutoSort";
 			this.btnAutoSort.UseVisualStyleBackColor = true;
-			this.btnAutoSort.Click += new System.EventHandler(this.BnAutoSort_Click);
+			this.btnAutoSort.Click += new System.EventHandler(this.BtnAutoSort_Click);
 			// 
 			// btnDown
 			// 
@@ -858,7 +858,7 @@ namespace WPC
 			this.dataGridView.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
 			this.dataGridView.TabStop = false;
 			this.dataGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_CellContentClick);
-			this.dataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_DoubleClick);
+			this.dataGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_CellDoubleClick);
 			this.dataGridView.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_CellEnter);
 			this.dataGridView.SortCompare += new System.Windows.Forms.DataGridViewSortCompareEventHandler(this.DataGridView_SortCompare);
 			this.dataGridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DataGridView_KeyDown);
@@ -1232,10 +1232,10 @@ namespace WPC
 			this.openFileDialogPdfFile.DefaultExt = "pdf";
 			resources.ApplyResources(this.openFileDialogPdfFile, "openFileDialogPdfFile");
 			// 
-			// openFileDialogeEPLAN
+			// openFileDialogEPLAN
 			// 
-			this.openFileDialogeEPLAN.DefaultExt = "txt";
-			resources.ApplyResources(this.openFileDialogeEPLAN, "openFileDialogeEPLAN");
+			this.openFileDialogEPLAN.DefaultExt = "txt";
+			resources.ApplyResources(this.openFileDialogEPLAN, "openFileDialogEPLAN");
 			// 
 			// ribbonTab1
 			// 

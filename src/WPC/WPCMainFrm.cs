@@ -31,7 +31,7 @@ namespace WPC
         public SettingsWPFTool Settings;
         private FormBeschriftung _formBeschriftungdlg;
         private FormCombobox _formComboboxdlg;
-        private FormColorChooser _formColorComboboxdlg;
+        private FormColorChooser _formColorChooserdlg;
         private FormCrimplengthChooser _formCrimplengthChooser;
         private FormDiviceList _formDeviceListdlg;
         private string _sMarkerSettingFileName = "";
@@ -69,7 +69,7 @@ namespace WPC
         private RibbonButton rbbSave;
         private RibbonButton rbbOpen;
         private RibbonButton rbnBtnEplanImport;
-        private RibbonButton ribbonButton4;
+        private RibbonButton ribbonButtonCSV;
         private RibbonButton ribbonButton1;
         private RibbonButton ribbonButton2;
         private RibbonButton rbbNew;
@@ -117,7 +117,7 @@ namespace WPC
         private RibbonButton ribbonButton12;
         private RibbonButton ribbonButton13;
         private RibbonButton ribbonButton14;
-        private RibbonButton rrbShowProcessList;
+        private RibbonButton rbbShowProcessList;
         private RibbonButton ribbonButton3;
         private RibbonButton ribbonButton8;
         private RibbonSeparator ribbonSeparator1;
@@ -136,14 +136,14 @@ namespace WPC
         private RibbonButton ribbonButton20;
         private RibbonPanel rbnExport;
         private RibbonButton rbnBtnMPPExport;
-        private Button btnSellectAll;
-        private Button button1;
+        private Button btnSelectAll;
+        private Button btnPdfFile;
         private Label label2;
         private TextBox txtBPdfFile;
         private OpenFileDialog openFileDialogPdfFile;
         private ComboBox cmbUserFilter;
         private Label label3;
-        private OpenFileDialog openFileDialogeEPLAN;
+        private OpenFileDialog openFileDialogEPLAN;
         private RibbonButton ribbonButtonWSCAD;
         private Button btnRedo;
         private Button btnUndo;
@@ -230,8 +230,7 @@ namespace WPC
             // feature maps to.
             foreach (Merkmale merkmal in Enum.GetValues(typeof(Merkmale)))
             {
-                int nIndex = (int)merkmal;
-                _mapMerkmalCol[merkmal] = "Col" + (nIndex + 1).ToString();
+                _mapMerkmalCol[merkmal] = "Col" + ((int)merkmal + 1).ToString();
             }
 
             // create the setting files from the defaults on first start

@@ -55,7 +55,7 @@ namespace WPC.Tests
             }
             Assert.Equal(before[1], Values(frm)[1]);
 
-            MainWindow.Click(frm, "Button2_Click");
+            MainWindow.Click(frm, "BtnUndo_Click");
             Assert.Equal(before, Values(frm));
             frm.Close();
         }
@@ -144,9 +144,9 @@ namespace WPC.Tests
                 }
             }, "btnOK"));
 
-            MainWindow.Click(frm, "BnAutoSort_Click");
+            MainWindow.Click(frm, "BtnAutoSort_Click");
             Assert.Equal(new object[] { "20", "100", "50" }, Values(frm).Select(v => v[6]));
-            MainWindow.Click(frm, "BnAutoSort_Click");
+            MainWindow.Click(frm, "BtnAutoSort_Click");
             Assert.Equal(new object[] { "50", "100", "20" }, Values(frm).Select(v => v[6]));
             frm.Close();
         }

@@ -10,7 +10,7 @@ using Xunit;
 namespace WPC.Tests
 {
     /// <summary>
-    /// The end-treatment rules editor as RbbEndTreatment_click opens it (shown non-modally); its
+    /// The end-treatment rules editor as RbbEndTreatment_Click opens it (shown non-modally); its
     /// menu handlers are called with the tree's SelectedNode set as a right click sets it.
     /// </summary>
     public class EndTreatmentEditorTests : IDisposable

@@ -96,7 +96,7 @@ namespace WPC.Tests
         {
             WPCMainFrm frm = MainWindow.Open();
             MainWindow.Get<OpenFileDialog>(frm, "openFileDialogWPC").FileName = Sample("sample.csv");
-            foreach (string button in new[] { "ribbonButtonWSCAD", "ribbonButton4" })
+            foreach (string button in new[] { "ribbonButtonWSCAD", "ribbonButtonCSV" })
                 MainWindow.Answering(() => MainWindow.Call(MainWindow.Get<RibbonButton>(frm, button), "RaiseClick"),
                     f => f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick());
 
@@ -112,7 +112,7 @@ namespace WPC.Tests
             TestData.MarkDefaults("AEH_Standard", "1");
             frm = MainWindow.Restart(frm);
             MainWindow.Get<OpenFileDialog>(frm, "openFileDialogWPC").FileName = Sample("sample.csv");
-            MainWindow.Answering(() => MainWindow.Call(MainWindow.Get<RibbonButton>(frm, "ribbonButton4"), "RaiseClick"),
+            MainWindow.Answering(() => MainWindow.Call(MainWindow.Get<RibbonButton>(frm, "ribbonButtonCSV"), "RaiseClick"),
                 f => f.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick());
             Assert.Equal("10", Row(frm, 0)[45]);
             frm.Close();

@@ -112,15 +112,15 @@ namespace WPC.Tests
             AddWire(frm, "1500");
             AddWire(frm, "800");
             DataGridView grid = frm.DataView;
-            MainWindow.Click(frm, "Button1_Click_1");
+            MainWindow.Click(frm, "BtnSelectAll_Click");
             MainWindow.Call(frm, "DataGridView_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.C));
             grid.CurrentCell = grid.Rows[1].Cells[0];
             MainWindow.Call(frm, "DataGridView_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.V));
             Assert.Equal(new[] { "1500", "1500", "800", "800" }, Lengths(grid).OrderBy(s => s));
 
-            MainWindow.Click(frm, "Button2_Click");
+            MainWindow.Click(frm, "BtnUndo_Click");
             Assert.Equal(new[] { "1500" }, Lengths(grid));
-            MainWindow.Click(frm, "Button3_Click");
+            MainWindow.Click(frm, "BtnRedo_Click");
             Assert.Equal(new[] { "1500", "800" }, Lengths(grid));
             frm.Close();
         }
@@ -138,7 +138,7 @@ namespace WPC.Tests
             int[] order = frm.DataView.Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex).ToArray();
             Assert.Equal(new[] { 1, 2, 3, 4, 5, 6, 7, 0, 8 }, order.Take(9));
 
-            MainWindow.Click(frm, "PictureBox1_Click");
+            MainWindow.Click(frm, "PicBoxClose_Click");
             frm = MainWindow.Restart(frm);
             Assert.Equal(order, frm.DataView.Columns.Cast<DataGridViewColumn>().Select(c => c.DisplayIndex));
             frm.Close();
