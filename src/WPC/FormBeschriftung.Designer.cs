@@ -531,7 +531,7 @@ namespace WPC
             this.lstBAusgewaehlteMerkmale.FormattingEnabled = true;
             resources.ApplyResources(this.lstBAusgewaehlteMerkmale, "lstBAusgewaehlteMerkmale");
             this.lstBAusgewaehlteMerkmale.Name = "lstBAusgewaehlteMerkmale";
-            this.lstBAusgewaehlteMerkmale.KeyUp += new System.Windows.Forms.KeyEventHandler(this.LstBAusgewaehlteMerkmale_KeyDown);
+            this.lstBAusgewaehlteMerkmale.KeyUp += new System.Windows.Forms.KeyEventHandler(this.LstBAusgewaehlteMerkmale_KeyUp);
             // 
             // lstBVerfuegbareMerkmale
             // 
@@ -569,7 +569,7 @@ namespace WPC
             resources.ApplyResources(this.btnMinus, "btnMinus");
             this.btnMinus.Name = "btnMinus";
             this.btnMinus.UseVisualStyleBackColor = true;
-            this.btnMinus.Click += new System.EventHandler(this.BtnDelE2_Click);
+            this.btnMinus.Click += new System.EventHandler(this.BtnDelE3_Click);
             // 
             // btnPlus
             // 
@@ -675,7 +675,7 @@ namespace WPC
             resources.ApplyResources(this.btnProgramPath, "btnProgramPath");
             this.btnProgramPath.Name = "btnProgramPath";
             this.btnProgramPath.UseVisualStyleBackColor = true;
-            this.btnProgramPath.Click += new System.EventHandler(this.Button1_Click);
+            this.btnProgramPath.Click += new System.EventHandler(this.BtnProgramPath_Click);
             // 
             // label5
             // 

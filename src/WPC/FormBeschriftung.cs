@@ -92,7 +92,7 @@ namespace WPC
                 {
                     // Keeps only entries still found among the available columns, so the result
                     // holds the bracketed header texts in the chosen order.
-                    int AusgewaehlterIndex = lstBSortierReihenFolgeVerfuegbar.Items.IndexOf(s.ToString());
+                    int AusgewaehlterIndex = lstBSortierReihenFolgeVerfuegbar.Items.IndexOf(s);
                     if (AusgewaehlterIndex >= 0)
                         lstSort.Add(lstBSortierReihenFolgeVerfuegbar.Items[AusgewaehlterIndex].ToString());
                 }
@@ -119,7 +119,7 @@ namespace WPC
         /// The column controls need the parent's grid, so with a null ParentWnd the view and sort
         /// lists stay empty. The unit radio buttons are set from the settings here, before Load.
         /// </summary>
-        public FormBeschriftung(Form ParentWnd, SettingsWPFTool set)
+        public FormBeschriftung(Form ParentWnd, SettingsWPFTool settings)
         {
             InitializeComponent();
             CreateCheckBoxView(ParentWnd);
@@ -128,15 +128,15 @@ namespace WPC
             toolTip.InitialDelay = 500;
             toolTip.ReshowDelay = 100;
 
-            // The same instance is written back in BtnOK_Click and Button1_Click, so the caller's
+            // The same instance is written back in BtnOK_Click and BtnProgramPath_Click, so the caller's
             // object is changed in place.
-            _settings = set;
+            _settings = settings;
             toolTip.SetToolTip(btnAddSort, Resources.Hinzufügen);
             toolTip.SetToolTip(btnMinusSort, Properties.Resources.Löschen);
             toolTip.SetToolTip(btnAddMerkmal, Properties.Resources.Hinzufügen);
             toolTip.SetToolTip(btnDelMerkmal, Properties.Resources.Löschen);
-            rdbmm.Checked = set.Einheitmm;
-            rdbZoll.Checked = !set.Einheitmm;
+            rdbmm.Checked = settings.Einheitmm;
+            rdbZoll.Checked = !settings.Einheitmm;
 
             //pfad zu MarkerPrintPro
             txtMPPPath.Text = _settings.PrintToolPath;
@@ -227,13 +227,12 @@ namespace WPC
                         einelement.Typ = (BeschrifungsTyp)neuerTyp;
                         if (einelement.Typ == BeschrifungsTyp.Trennzeichen)
                         {
-                            string a = lstBVerfuegbareMerkmale.Items[neuerTyp].ToString();
-                            string b = strAusgewaehlt;
+                            string sItemText = lstBVerfuegbareMerkmale.Items[neuerTyp].ToString();
                             // Strips the item text, the " [" after it and the closing "]".
                             // Example: item "Sep", entry "Sep [-/]" of length 8 gives Substring(5,
                             // 2) = "-/". The entry must keep exactly this layout, or the bounds go
                             // wrong.
-                            einelement.Value = b.Substring(a.Length + 2, b.Length - a.Length - 3);
+                            einelement.Value = strAusgewaehlt.Substring(sItemText.Length + 2, strAusgewaehlt.Length - sItemText.Length - 3);
                         }
                         neuesMuster.Add(einelement);
                     }
@@ -273,11 +272,10 @@ namespace WPC
                         einelement.Typ = (BeschrifungsTypE3)neuerTyp;
                         if (einelement.Typ == BeschrifungsTypE3.Trennzeichen)
                         {
-                            string a = lstBVerfuegbareMerkmaleE3.Items[neuerTyp].ToString();
-                            string b = strAusgewaehlt;
+                            string sItemText = lstBVerfuegbareMerkmaleE3.Items[neuerTyp].ToString();
                             // Same parsing as the Eplan pattern: item text, then " [", the value,
                             // and "]" as the last character.
-                            einelement.Value = b.Substring(a.Length + 2, b.Length - a.Length - 3);
+                            einelement.Value = strAusgewaehlt.Substring(sItemText.Length + 2, strAusgewaehlt.Length - sItemText.Length - 3);
                         }
                         neuesMuster.Add(einelement);
                     }
@@ -344,10 +342,9 @@ namespace WPC
             }
         }
 
-        private void LstBAusgewaehlteMerkmale_KeyDown(object sender, KeyEventArgs e)
+        private void LstBAusgewaehlteMerkmale_KeyUp(object sender, KeyEventArgs e)
         {
-            // This handler is wired to KeyUp in the designer, so Delete removes one entry per key
-            // release.
+            // Delete removes one entry per key release.
             if (e.KeyCode == Keys.Delete)
             {
                 BtnDel_Click(sender, e);
@@ -358,18 +355,18 @@ namespace WPC
         {
             if (lstBSortierReihenFolgeVerfuegbar.SelectedIndex >= 0)
             {
-                int AusgewaehlterIndex = lstBSortierReihenFolgeAusgewaehlt.Items.Count;
+                int DestIndex = lstBSortierReihenFolgeAusgewaehlt.Items.Count;
                 if (lstBSortierReihenFolgeAusgewaehlt.SelectedIndex >= 0)
                 {
                     // nimm die gewaehlte Position 
-                    AusgewaehlterIndex = lstBSortierReihenFolgeAusgewaehlt.SelectedIndex + 1;
+                    DestIndex = lstBSortierReihenFolgeAusgewaehlt.SelectedIndex + 1;
                 }
                 string strAusgewaehlt = lstBSortierReihenFolgeVerfuegbar.Items[lstBSortierReihenFolgeVerfuegbar.SelectedIndex].ToString();
                 // Each sort column may appear only once; a duplicate add is ignored silently. The
                 // entry also goes after the current selection, but it is not selected afterwards.
                 if (lstBSortierReihenFolgeAusgewaehlt.Items.IndexOf(strAusgewaehlt) < 0)
                 {
-                    lstBSortierReihenFolgeAusgewaehlt.Items.Insert(AusgewaehlterIndex, strAusgewaehlt);
+                    lstBSortierReihenFolgeAusgewaehlt.Items.Insert(DestIndex, strAusgewaehlt);
                 }
             }
         }
@@ -645,7 +642,7 @@ namespace WPC
                 }
             }
         }
-        void BtnDelE2_Click(object sender, EventArgs e)
+        void BtnDelE3_Click(object sender, EventArgs e)
         {
             if (lstBAusgewaehlteMerkmaleE3.SelectedIndex >= 0)
             {
@@ -658,7 +655,7 @@ namespace WPC
             }
         }
 
-        private void Button1_Click(object sender, EventArgs e)
+        private void BtnProgramPath_Click(object sender, EventArgs e)
         {
             if (openFileDialogMPP.ShowDialog() == DialogResult.OK)
             {

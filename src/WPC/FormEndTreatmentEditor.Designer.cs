@@ -6,11 +6,11 @@ namespace WPC
         /// Erforderliche Designervariable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStripDefaults;
         private System.Windows.Forms.ToolStripMenuItem setAsStandardMenuItemSource;
         private System.Windows.Forms.ToolStripMenuItem removeStandardMenuItem;
-        private System.Windows.Forms.TreeView treeView1;
-        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.TreeView treeViewRules;
+        private System.Windows.Forms.Button btnSend;
         private System.Windows.Forms.Button btnCancel;
         private System.Windows.Forms.ToolStripMenuItem setAsStandardMenuItemTarget;
         private System.Windows.Forms.Button btnReset;
@@ -42,31 +42,31 @@ namespace WPC
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormEndTreatmentEditor));
-            this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.contextMenuStripDefaults = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.setAsStandardMenuItemSource = new System.Windows.Forms.ToolStripMenuItem();
             this.setAsStandardMenuItemTarget = new System.Windows.Forms.ToolStripMenuItem();
             this.setAsStandardMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.removeStandardMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.treeView1 = new System.Windows.Forms.TreeView();
-            this.btnSave = new System.Windows.Forms.Button();
+            this.treeViewRules = new System.Windows.Forms.TreeView();
+            this.btnSend = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.btnReset = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
-            this.contextMenuStrip1.SuspendLayout();
+            this.contextMenuStripDefaults.SuspendLayout();
             this.SuspendLayout();
             // 
-            // contextMenuStrip1
+            // contextMenuStripDefaults
             // 
-            this.contextMenuStrip1.ImageScalingSize = new System.Drawing.Size(20, 20);
-            this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.contextMenuStripDefaults.ImageScalingSize = new System.Drawing.Size(20, 20);
+            this.contextMenuStripDefaults.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.setAsStandardMenuItemSource,
             this.setAsStandardMenuItemTarget,
             this.setAsStandardMenuItem,
             this.removeStandardMenuItem});
-            this.contextMenuStrip1.Name = "contextMenuStrip1";
-            resources.ApplyResources(this.contextMenuStrip1, "contextMenuStrip1");
+            this.contextMenuStripDefaults.Name = "contextMenuStripDefaults";
+            resources.ApplyResources(this.contextMenuStripDefaults, "contextMenuStripDefaults");
             // 
             // setAsStandardMenuItemSource
             // 
@@ -92,18 +92,18 @@ namespace WPC
             resources.ApplyResources(this.removeStandardMenuItem, "removeStandardMenuItem");
             this.removeStandardMenuItem.Click += new System.EventHandler(this.RemoveStandard_Click);
             // 
-            // treeView1
+            // treeViewRules
             // 
-            resources.ApplyResources(this.treeView1, "treeView1");
-            this.treeView1.Name = "treeView1";
-            this.treeView1.ShowNodeToolTips = true;
+            resources.ApplyResources(this.treeViewRules, "treeViewRules");
+            this.treeViewRules.Name = "treeViewRules";
+            this.treeViewRules.ShowNodeToolTips = true;
             // 
-            // btnSave
+            // btnSend
             // 
-            resources.ApplyResources(this.btnSave, "btnSave");
-            this.btnSave.Name = "btnSave";
-            this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(this.BtnSave_clicked);
+            resources.ApplyResources(this.btnSend, "btnSend");
+            this.btnSend.Name = "btnSend";
+            this.btnSend.UseVisualStyleBackColor = true;
+            this.btnSend.Click += new System.EventHandler(this.BtnSend_clicked);
             // 
             // btnCancel
             // 
@@ -147,11 +147,11 @@ namespace WPC
             this.Controls.Add(this.label1);
             this.Controls.Add(this.btnReset);
             this.Controls.Add(this.btnCancel);
-            this.Controls.Add(this.btnSave);
-            this.Controls.Add(this.treeView1);
+            this.Controls.Add(this.btnSend);
+            this.Controls.Add(this.treeViewRules);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "FormEndTreatmentEditor";
-            this.contextMenuStrip1.ResumeLayout(false);
+            this.contextMenuStripDefaults.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }

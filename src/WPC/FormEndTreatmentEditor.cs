@@ -14,7 +14,7 @@ namespace WPC
     {
         #region Fields
 
-        private FormDiviceList _fromDeviceListdlg;
+        private FormDiviceList _formDeviceListdlg;
         List<TreeNode> _standartNodesSource = new List<TreeNode>();
         List<TreeNode> _standartNodesTarget = new List<TreeNode>();
         private string _filePath => _gsPathPublic + @"\Data\rules_end-treatment_v3xml.xml";
@@ -69,9 +69,9 @@ namespace WPC
         public FormEndTreatmentEditor(FormDiviceList formDeviceListdlg, SettingsWPFTool settings)
         {
             InitializeComponent();
-            treeView1.MouseDown += TreeView1_MouseDown;
+            treeViewRules.MouseDown += TreeViewRules_MouseDown;
             InitializeTreeView();
-            _fromDeviceListdlg = formDeviceListdlg;
+            _formDeviceListdlg = formDeviceListdlg;
             _settings = settings;
 
             this.Shown += (sender, e) =>
@@ -89,7 +89,7 @@ namespace WPC
         /// </summary>
         private void InitializeTreeView()
         {
-            Controls.Add(treeView1);
+            Controls.Add(treeViewRules);
         }
 
         /// <summary>
@@ -112,10 +112,10 @@ namespace WPC
                 }
                 _xDocument = xDoc;
 
-                treeView1.Nodes.Clear();
+                treeViewRules.Nodes.Clear();
 
               
-                AddNode(xDoc.Root, treeView1.Nodes);
+                AddNode(xDoc.Root, treeViewRules.Nodes);
             }
             catch (Exception ex)
             {
@@ -188,12 +188,12 @@ namespace WPC
                         // the "(value)" suffix.
                         if (node.Text.Replace("_", " ").Contains(ecat.ToString()))
                         {
-                            string sEditNodetext1;
+                            string sEditNodetext;
                             string pattern = @"\[.*?\]";
                             string pattern2 = @"\(.*?\)";
-                            sEditNodetext1 = System.Text.RegularExpressions.Regex.Replace(node.Text.Replace("_", " "), pattern, string.Empty);
-                            sEditNodetext1 = System.Text.RegularExpressions.Regex.Replace(sEditNodetext1, pattern2, string.Empty);
-                            sNewNodeText = node.Text.Replace("_", " ").Replace(sEditNodetext1, _sCatLength[(int)ecat]);
+                            sEditNodetext = System.Text.RegularExpressions.Regex.Replace(node.Text.Replace("_", " "), pattern, string.Empty);
+                            sEditNodetext = System.Text.RegularExpressions.Regex.Replace(sEditNodetext, pattern2, string.Empty);
+                            sNewNodeText = node.Text.Replace("_", " ").Replace(sEditNodetext, _sCatLength[(int)ecat]);
                             break;
                         }
                     }
@@ -217,16 +217,16 @@ namespace WPC
                 {
                     parent = parent.Parent;
                 }
-                var parent2 = element;
+                var treatmentElement = element;
                 // Climbs to the direct child of the Conductor_End-Treatment element; that child's
                 // name is the treatment part of the (cross-section, treatment) key. An element
                 // with a default attribute outside such a subtree reaches the root, whose Parent
                 // is null, and throws, which LoadXmlIntoTreeView reports as a load error.
-                while (parent2.Parent.Name != "Conductor_End-Treatment")
+                while (treatmentElement.Parent.Name != "Conductor_End-Treatment")
                 {
-                    parent2 = parent2.Parent;
+                    treatmentElement = treatmentElement.Parent;
                 }
-                string parentNodeName = ((XElement)parent2).Name.ToString();
+                string parentNodeName = treatmentElement.Name.ToString();
 
                 if (parent != null && parentNodeName != null)
                 {
@@ -248,7 +248,7 @@ namespace WPC
                     if (element.Attribute("default").Value == "2")
                     {
                         node.BackColor = Color.Gray;
-                        node.NodeFont = new Font(treeView1.Font, FontStyle.Underline);
+                        node.NodeFont = new Font(treeViewRules.Font, FontStyle.Underline);
                     }
                     else if (element.Attribute("default").Value == "0")
                     {
@@ -267,7 +267,6 @@ namespace WPC
             _mapXtoTreeNode.Add(element, node);
             nodes.Add(node);
 
-            string fullPath = node.FullPath;
             foreach (var child in element.Elements())
             {
                 AddNode(child, node.Nodes, fullTagPath);
@@ -308,18 +307,18 @@ namespace WPC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TreeView1_MouseDown(object sender, MouseEventArgs e)
+        private void TreeViewRules_MouseDown(object sender, MouseEventArgs e)
         {
             if (e.Button == MouseButtons.Right)
             {
-                TreeNode clickedNode = treeView1.GetNodeAt(e.X, e.Y);
+                TreeNode clickedNode = treeViewRules.GetNodeAt(e.X, e.Y);
                 if (clickedNode != null)
                 {
-                    treeView1.SelectedNode = clickedNode;
+                    treeViewRules.SelectedNode = clickedNode;
                     // The context menu is offered only for leaf nodes, so defaults can only be set
                     // on elements without children.
                     if (clickedNode.Nodes.Count == 0)
-                        contextMenuStrip1.Show(treeView1, e.Location);
+                        contextMenuStripDefaults.Show(treeViewRules, e.Location);
                 }
             }
         }
@@ -344,15 +343,15 @@ namespace WPC
 
         private void SetAsStandardSource_Click(object sender, EventArgs e)
         {
-            if (treeView1.SelectedNode != null)
+            if (treeViewRules.SelectedNode != null)
             {
                 // Clearing any existing mark first lets the user switch a node between source,
                 // target and combined without CheckDefaults rejecting it for its own old value.
-                if (_standartNodesSource.Contains(treeView1.SelectedNode) || _standartNodesTarget.Contains(treeView1.SelectedNode) || ((XElement)GetXNodeByTreeNode(treeView1.SelectedNode)).Attribute("default") != null)
+                if (_standartNodesSource.Contains(treeViewRules.SelectedNode) || _standartNodesTarget.Contains(treeViewRules.SelectedNode) || ((XElement)GetXNodeByTreeNode(treeViewRules.SelectedNode)).Attribute("default") != null)
                 {
-                    RemoveStandard_Click(treeView1.SelectedNode, null);
+                    RemoveStandard_Click(treeViewRules.SelectedNode, null);
                 }
-                XNode xElement = GetXNodeByTreeNode(treeView1.SelectedNode);
+                XNode xElement = GetXNodeByTreeNode(treeViewRules.SelectedNode);
 
                 XNode cnParentNearestCS = GetCrossSectionXNode(xElement);
                 XNode parent1 = xElement;
@@ -371,7 +370,7 @@ namespace WPC
                     return;
                 }
                 ((XElement)xElement).SetAttributeValue("default", "0");
-                EditDefaultAttribute(treeView1.SelectedNode, "0");
+                EditDefaultAttribute(treeViewRules.SelectedNode, "0");
                 var key = (cnParentNearestCS, parentNodeName);
 
                 if (!_treatmentDefaults.ContainsKey(key))
@@ -379,14 +378,14 @@ namespace WPC
                     _treatmentDefaults[key] = new List<XNode>();
                 }
                 _treatmentDefaults[key].Add(xElement);
-                treeView1.SelectedNode.BackColor = Color.Gray;
-                treeView1.SelectedNode.ToolTipText = "Standard Source";
-                treeView1.SelectedNode.NodeFont = new Font(treeView1.SelectedNode.TreeView.Font, FontStyle.Regular);
-                if (!_standartNodesSource.Contains(treeView1.SelectedNode))
+                treeViewRules.SelectedNode.BackColor = Color.Gray;
+                treeViewRules.SelectedNode.ToolTipText = "Standard Source";
+                treeViewRules.SelectedNode.NodeFont = new Font(treeViewRules.SelectedNode.TreeView.Font, FontStyle.Regular);
+                if (!_standartNodesSource.Contains(treeViewRules.SelectedNode))
                 {
-                    _standartNodesSource.Add(treeView1.SelectedNode);
+                    _standartNodesSource.Add(treeViewRules.SelectedNode);
                 }
-                treeView1.SelectedNode = null;
+                treeViewRules.SelectedNode = null;
             }
 
         }
@@ -458,13 +457,13 @@ namespace WPC
 
         private void SetAsStandardTarget_Click(object sender, EventArgs e)
         {
-            if (treeView1.SelectedNode != null)
+            if (treeViewRules.SelectedNode != null)
             {
-                if (_standartNodesSource.Contains(treeView1.SelectedNode) || _standartNodesTarget.Contains(treeView1.SelectedNode) || ((XElement)GetXNodeByTreeNode(treeView1.SelectedNode)).Attribute("default") != null)
+                if (_standartNodesSource.Contains(treeViewRules.SelectedNode) || _standartNodesTarget.Contains(treeViewRules.SelectedNode) || ((XElement)GetXNodeByTreeNode(treeViewRules.SelectedNode)).Attribute("default") != null)
                 {
-                    RemoveStandard_Click(treeView1.SelectedNode, null);
+                    RemoveStandard_Click(treeViewRules.SelectedNode, null);
                 }
-                XNode xElement = GetXNodeByTreeNode(treeView1.SelectedNode);
+                XNode xElement = GetXNodeByTreeNode(treeViewRules.SelectedNode);
 
                 XNode cnParentNearestCS = GetCrossSectionXNode(xElement);
 
@@ -480,7 +479,7 @@ namespace WPC
                     return;
                 }
                 ((XElement)xElement).SetAttributeValue("default", "1");
-                EditDefaultAttribute(treeView1.SelectedNode, "1");
+                EditDefaultAttribute(treeViewRules.SelectedNode, "1");
                 var key = (cnParentNearestCS, parentNodeName);
 
                 if (!_treatmentDefaults.ContainsKey(key))
@@ -488,14 +487,14 @@ namespace WPC
                     _treatmentDefaults[key] = new List<XNode>();
                 }
                 _treatmentDefaults[key].Add(xElement);
-                treeView1.SelectedNode.BackColor = Color.DarkGray;
-                treeView1.SelectedNode.ToolTipText = "Standard Target";
-                treeView1.SelectedNode.NodeFont = new Font(treeView1.SelectedNode.TreeView.Font, FontStyle.Regular);
-                if (!_standartNodesTarget.Contains(treeView1.SelectedNode))
+                treeViewRules.SelectedNode.BackColor = Color.DarkGray;
+                treeViewRules.SelectedNode.ToolTipText = "Standard Target";
+                treeViewRules.SelectedNode.NodeFont = new Font(treeViewRules.SelectedNode.TreeView.Font, FontStyle.Regular);
+                if (!_standartNodesTarget.Contains(treeViewRules.SelectedNode))
                 {
-                    _standartNodesTarget.Add(treeView1.SelectedNode);
+                    _standartNodesTarget.Add(treeViewRules.SelectedNode);
                 }
-                treeView1.SelectedNode = null;
+                treeViewRules.SelectedNode = null;
             }
 
         }
@@ -507,21 +506,21 @@ namespace WPC
         /// <param name="e"></param>
         private void RemoveStandard_Click(object sender, EventArgs e)
         {
-            if (treeView1.SelectedNode != null)
+            if (treeViewRules.SelectedNode != null)
             {
-                var treeNode = treeView1.SelectedNode;
+                var treeNode = treeViewRules.SelectedNode;
                 if (treeNode != null)
                 {
                     XNode xElement = GetXNodeByTreeNode(treeNode);
 
-                    XNode csint = GetCrossSectionXNode(xElement);
+                    XNode cnParentNearestCS = GetCrossSectionXNode(xElement);
                     XNode parent1 = xElement;
                     while (parent1.Parent.Name != "Conductor_End-Treatment")
                     {
                         parent1 = parent1.Parent;
                     }
                     string parentNodeName = ((XElement)parent1).Name.ToString();
-                    var key = (csint, parentNodeName);
+                    var key = (cnParentNearestCS, parentNodeName);
 
                     if (_treatmentDefaults.TryGetValue(key, out var list))
                     {
@@ -538,9 +537,9 @@ namespace WPC
                     EditDefaultAttribute(treeNode, null);
                     _standartNodesSource.Remove(treeNode);
                     _standartNodesTarget.Remove(treeNode);
-                    treeNode.BackColor = treeView1.BackColor;
-                    treeNode.ForeColor = treeView1.ForeColor;
-                    treeNode.NodeFont = new Font(treeView1.Font, FontStyle.Regular);
+                    treeNode.BackColor = treeViewRules.BackColor;
+                    treeNode.ForeColor = treeViewRules.ForeColor;
+                    treeNode.NodeFont = new Font(treeViewRules.Font, FontStyle.Regular);
                     treeNode.ToolTipText = "";
                 }
             }
@@ -564,7 +563,7 @@ namespace WPC
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void BtnSave_clicked(object sender, EventArgs e)
+        private void BtnSend_clicked(object sender, EventArgs e)
         {
             // The XDocument is copied through a reader into an XmlDocument because the send dialog
             // takes an XmlDocument; the dialog gets the current in-memory rules, not the file.
@@ -580,9 +579,8 @@ namespace WPC
 
             // Den Inhalt des XmlReader im XmlDocument laden
             xmlDoc.Load(xmlReader);
-            var test = xmlDoc;
 
-            FormSendProject2WPC.Show_DlgSendCustomEndTreatment2WPC(_fromDeviceListdlg, test, _settings);
+            FormSendProject2WPC.Show_DlgSendCustomEndTreatment2WPC(_formDeviceListdlg, xmlDoc, _settings);
             Close();
         }
 
@@ -640,7 +638,7 @@ namespace WPC
                         {
                             treeNode.BackColor = Color.Black;
                             treeNode.ForeColor = Color.White;
-                            treeNode.NodeFont = new Font(treeView1.Font, FontStyle.Underline);
+                            treeNode.NodeFont = new Font(treeViewRules.Font, FontStyle.Underline);
                         }
                         // Checked has a visible effect only when the tree shows checkboxes.
                         treeNode.Checked = true;
@@ -652,9 +650,9 @@ namespace WPC
             }
 
             // Initialisiere den Baum, wenn es Knoten gibt
-            if (treeView1.Nodes.Count > 0)
+            if (treeViewRules.Nodes.Count > 0)
             {
-                treeView1.Nodes[0].Expand(); // Expand das erste Element
+                treeViewRules.Nodes[0].Expand(); // Expand das erste Element
             }
         }
 
@@ -703,12 +701,12 @@ namespace WPC
             _treatmentDefaults.Clear();
 
             // Alle Nodes zurücksetzen
-            ResetNodeStyle(treeView1.Nodes);
+            ResetNodeStyle(treeViewRules.Nodes);
 
             // Initialisiere den Baum, wenn es Knoten gibt
-            if (treeView1.Nodes.Count > 0)
+            if (treeViewRules.Nodes.Count > 0)
             {
-                treeView1.Nodes[0].Expand(); // Expand das erste Element
+                treeViewRules.Nodes[0].Expand(); // Expand das erste Element
             }
         }
 
@@ -716,9 +714,9 @@ namespace WPC
         {
             foreach (TreeNode node in nodes)
             {
-                node.BackColor = treeView1.BackColor;
-                node.ForeColor = treeView1.ForeColor;
-                node.NodeFont = new Font(treeView1.Font, FontStyle.Regular);
+                node.BackColor = treeViewRules.BackColor;
+                node.ForeColor = treeViewRules.ForeColor;
+                node.NodeFont = new Font(treeViewRules.Font, FontStyle.Regular);
 
                 ResetNodeStyle(node.Nodes);
             }
@@ -747,7 +745,6 @@ namespace WPC
 
             var xmlElement = (XElement)_mapXtoTreeNode.FirstOrDefault(pair => pair.Value == treeNode).Key;
 
-            var xDoc = _xDocument;
             if (xmlElement != null)
             {
                 // Attribut setzen oder entfernen
@@ -763,7 +760,7 @@ namespace WPC
                 }
 
                 // XML-Datei speichern
-                xDoc.Save(_filePath_custom);
+                _xDocument.Save(_filePath_custom);
                 
             }
         }
@@ -833,15 +830,15 @@ namespace WPC
                             }
                         }
 
-                        var stest = string.Empty;
+                        var sValueFilter = string.Empty;
                         // Only the first parenthesised value of the whole path is used as a
                         // substring filter on each candidate child.
                         if (fullPath.Split('(').Count() > 1)
                         {
-                            stest = fullPath.Split('(')[1].Replace(")", "");
+                            sValueFilter = fullPath.Split('(')[1].Replace(")", "");
                         }
                         // Bedingung: Wert innerhalb des Elements muss entsprechen
-                        if (!child.ToString().Contains(stest))
+                        if (!child.ToString().Contains(sValueFilter))
                             continue;
 
                         currentElement = child;
@@ -912,14 +909,14 @@ namespace WPC
 
         private void SetAsStandard_Click(object sender, EventArgs e)
         {
-            if (treeView1.SelectedNode != null)
+            if (treeViewRules.SelectedNode != null)
             {
-                if (_standartNodesSource.Contains(treeView1.SelectedNode) || _standartNodesTarget.Contains(treeView1.SelectedNode) || ((XElement)GetXNodeByTreeNode(treeView1.SelectedNode)).Attribute("default") != null)
+                if (_standartNodesSource.Contains(treeViewRules.SelectedNode) || _standartNodesTarget.Contains(treeViewRules.SelectedNode) || ((XElement)GetXNodeByTreeNode(treeViewRules.SelectedNode)).Attribute("default") != null)
                 {
-                    RemoveStandard_Click(treeView1.SelectedNode, null);
+                    RemoveStandard_Click(treeViewRules.SelectedNode, null);
                 }
                
-                XNode xElement = GetXNodeByTreeNode(treeView1.SelectedNode);
+                XNode xElement = GetXNodeByTreeNode(treeViewRules.SelectedNode);
 
                 XNode cnParentNearestCS = GetCrossSectionXNode(xElement);
 
@@ -937,7 +934,7 @@ namespace WPC
                     return;
                 }
                 ((XElement)xElement).SetAttributeValue("default", "2");
-                EditDefaultAttribute(treeView1.SelectedNode, "2");
+                EditDefaultAttribute(treeViewRules.SelectedNode, "2");
 
                 var key = (cnParentNearestCS, parentNodeName);
                 if (!_treatmentDefaults.ContainsKey(key))
@@ -945,21 +942,21 @@ namespace WPC
                     _treatmentDefaults[key] = new List<XNode>();
                 }
                 _treatmentDefaults[key].Add(xElement);
-                treeView1.SelectedNode.BackColor = Color.Black;
-                treeView1.SelectedNode.ForeColor = Color.White;
-                treeView1.SelectedNode.NodeFont = new Font(treeView1.SelectedNode.TreeView.Font, FontStyle.Underline);
-                treeView1.SelectedNode.ToolTipText = Properties.Resources.Standard_Source_Target;
+                treeViewRules.SelectedNode.BackColor = Color.Black;
+                treeViewRules.SelectedNode.ForeColor = Color.White;
+                treeViewRules.SelectedNode.NodeFont = new Font(treeViewRules.SelectedNode.TreeView.Font, FontStyle.Underline);
+                treeViewRules.SelectedNode.ToolTipText = Properties.Resources.Standard_Source_Target;
                 // A combined default sits in both lists, so a later source or target request on it
                 // first removes it.
-                if (!_standartNodesSource.Contains(treeView1.SelectedNode))
+                if (!_standartNodesSource.Contains(treeViewRules.SelectedNode))
                 {
-                    _standartNodesSource.Add(treeView1.SelectedNode);
+                    _standartNodesSource.Add(treeViewRules.SelectedNode);
                 }
-                if (!_standartNodesTarget.Contains(treeView1.SelectedNode))
+                if (!_standartNodesTarget.Contains(treeViewRules.SelectedNode))
                 {
-                    _standartNodesTarget.Add(treeView1.SelectedNode);
+                    _standartNodesTarget.Add(treeViewRules.SelectedNode);
                 }
-                treeView1.SelectedNode = null;
+                treeViewRules.SelectedNode = null;
             }
         }
     }

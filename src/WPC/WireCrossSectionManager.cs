@@ -11,15 +11,15 @@ namespace WPC
         private XDocument _xmlDoc;
         private Dictionary<(string wireCrossSectionValue, string treatmentName), List<XElement>> _defaultNodesMap;
 
-        public WireCrossSectionManager(string xmlContent)
+        public WireCrossSectionManager(string xmlFilePath)
         {
-            if (string.IsNullOrWhiteSpace(xmlContent))
+            if (string.IsNullOrWhiteSpace(xmlFilePath))
             {
                 throw new ArgumentException("XML-Inhalt darf nicht leer oder null sein.");
             }
 
             // Lade die XML-Datei in ein XDocument-Objekt
-            _xmlDoc = XDocument.Load(xmlContent);
+            _xmlDoc = XDocument.Load(xmlFilePath);
             _defaultNodesMap = new Dictionary<(string, string), List<XElement>>();
 
             MapDefaultNodes();

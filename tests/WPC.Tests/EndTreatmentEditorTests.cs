@@ -38,7 +38,7 @@ namespace WPC.Tests
         /// </summary>
         private List<string> Menu(int nLength, string handler, params Action<Form>[] answers)
         {
-            TreeView tree = MainWindow.Find<TreeView>(_editor, "treeView1");
+            TreeView tree = MainWindow.Find<TreeView>(_editor, "treeViewRules");
             tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0].Nodes[2].Nodes[nLength];
             return MainWindow.Answering(() => MainWindow.Click(_editor, handler), answers);
         }
