@@ -39,7 +39,7 @@ namespace VELVORO
             _cmbAuswahl = new ComboBox();
             // Keeps Auswahl in step with the picked item. BtnOK_Clicked later overwrites it with
             // the box text.
-            _cmbAuswahl.SelectedValueChanged += OncbmAuswahlSelectionChanged;
+            _cmbAuswahl.SelectedValueChanged += OnCmbAuswahlSelectedValueChanged;
             flowLayoutPanel1.Controls.Add(_cmbAuswahl);
             // 
             // OK-Button
@@ -61,7 +61,7 @@ namespace VELVORO
         {
         }
 
-        private void OncbmAuswahlSelectionChanged(object sender, EventArgs e)
+        private void OnCmbAuswahlSelectedValueChanged(object sender, EventArgs e)
         {
             Auswahl = _cmbAuswahl.GetItemText(_cmbAuswahl.SelectedItem);
         }

@@ -10,12 +10,12 @@ namespace VELVORO
     class XmlRulesReader
     {
         public XmlDocument doc;
-        public XmlRulesReader(string ruleXMPath = "/VELVORO/data/rules_end-treatment_v3xml.xml")
+        public XmlRulesReader(string ruleXmlPath = "/VELVORO/data/rules_end-treatment_v3xml.xml")
         {
             doc = new XmlDocument();
             // The path is appended to the "public" environment variable, so it must start with a
             // separator.
-            doc.Load(Environment.GetEnvironmentVariable("public") + ruleXMPath);
+            doc.Load(Environment.GetEnvironmentVariable("public") + ruleXmlPath);
         }
         public XmlNodeList GetWireSections()
         {

@@ -53,7 +53,7 @@ namespace WPC.Tests
             // the INI lock past the wait: the rest is read all the same
             string sIni = sWpc + "\\Data\\setting.ini";
             File.WriteAllLines(sIni, File.ReadAllLines(sIni).Where(s => !s.StartsWith("col49")));
-            var holder = new Thread(() => { Settings._IniReadWirteMutex.WaitOne(); Thread.Sleep(1500); Settings._IniReadWirteMutex.ReleaseMutex(); });
+            var holder = new Thread(() => { Settings._IniReadWriteMutex.WaitOne(); Thread.Sleep(1500); Settings._IniReadWriteMutex.ReleaseMutex(); });
             holder.Start();
             Thread.Sleep(200);
             var older = new SettingsWPFTool(49, sWpc);

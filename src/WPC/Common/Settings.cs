@@ -28,7 +28,7 @@ namespace WPC.Common
         /// Process-wide lock shared by every Settings instance. Callers that read or write the INI
         /// file wait on it so two writers do not interleave.
         /// </summary>
-        public static Mutex _IniReadWirteMutex = new Mutex();
+        public static Mutex _IniReadWriteMutex = new Mutex();
 
         protected string Path;
         public string PrintToolPath;
@@ -78,9 +78,7 @@ namespace WPC.Common
             }
 
 
-            var IsDHCPOn = INI.IniReadValue("DHCP", "DHCPOn");
-
-            this.DHCPOn = IsDHCPOn == "1";
+            this.DHCPOn = INI.IniReadValue("DHCP", "DHCPOn") == "1";
 
             this.DHCPStartIP = INI.IniReadValue("DHCP", "DHCPStartIP");
 
@@ -110,19 +108,19 @@ namespace WPC.Common
 
             // Both print directions default to 0 and keep it when their entry does not parse.
             this.MarkerDirectionZiel = 0;
-            var iMarkerDirectionZiel = INI.IniReadValue("Print", "MarkerDirectionZiel");
+            var sMarkerDirectionZiel = INI.IniReadValue("Print", "MarkerDirectionZiel");
             try
             {
-                this.MarkerDirectionZiel = Convert.ToInt32(iMarkerDirectionZiel);
+                this.MarkerDirectionZiel = Convert.ToInt32(sMarkerDirectionZiel);
             }
             catch { }
 
 
             this.MarkerDirectionQuelle = 0;
-            var iMarkerQuelle = INI.IniReadValue("Print", "MarkerDirectionQuelle");
+            var sMarkerDirectionQuelle = INI.IniReadValue("Print", "MarkerDirectionQuelle");
             try
             {
-                this.MarkerDirectionQuelle = Convert.ToInt32(iMarkerQuelle);
+                this.MarkerDirectionQuelle = Convert.ToInt32(sMarkerDirectionQuelle);
             }
             catch { }
             
@@ -165,14 +163,14 @@ namespace WPC.Common
             for (int ii = 0; ii < Wire_Crosssection.ChildNodes.Count; ii++)
             {
                 aMarkerTypVariant.WireVariants = wireVariants;
-                XmlNode sMarker_Typ_0_14 = Wire_Crosssection.ChildNodes[ii];
-                string _LMByMo = sMarker_Typ_0_14.Attributes["ArtNo"].Value;
-                string _sTyp = sMarker_Typ_0_14.Attributes["Typ"].Value;
+                XmlNode xmlMarker = Wire_Crosssection.ChildNodes[ii];
+                string sArtNo = xmlMarker.Attributes["ArtNo"].Value;
+                string _sTyp = xmlMarker.Attributes["Typ"].Value;
                 // The flags compare without regard to case, so "true", "True" and "TRUE" all give
                 // true and any other text gives false.
-                bool _bIsEndless = sMarker_Typ_0_14.Attributes["endless"].Value.ToString().ToUpper() == "TRUE";
-                bool _bIsProjectFiled = sMarker_Typ_0_14.Attributes["project_filed"].Value.ToString().ToUpper() == "TRUE";
-                aMarkerTypVariant.AddMarkerTyp(_LMByMo, _sTyp, _bIsEndless, _bIsProjectFiled);
+                bool _bIsEndless = xmlMarker.Attributes["endless"].Value.ToUpper() == "TRUE";
+                bool _bIsProjectFiled = xmlMarker.Attributes["project_filed"].Value.ToUpper() == "TRUE";
+                aMarkerTypVariant.AddMarkerTyp(sArtNo, _sTyp, _bIsEndless, _bIsProjectFiled);
 
             }
 

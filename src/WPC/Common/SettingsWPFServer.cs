@@ -37,7 +37,7 @@ namespace WPC.Common
         public string DBPort = "";
         public string DBName = "";
         public string ComPortNameCuttingMachine = "";
-        public string ComPortNameCrmpingMachine = "";
+        public string ComPortNameCrimpingMachine = "";
 
         public string KabelLaenge = "All";
         public string KabelFarbe = "All";
@@ -91,18 +91,17 @@ namespace WPC.Common
             
                 // The wait result is ignored: after one second the read goes ahead without the
                 // mutex, and the release at the end then throws and is swallowed.
-                Settings._IniReadWirteMutex.WaitOne(1000);
+                Settings._IniReadWriteMutex.WaitOne(1000);
 
                 IniFile myIni = new IniFile(this.Path + "\\Data\\setting.ini");
                 this.MariaDBPw = myIni.IniReadValue("MariaSQL", "password");
                 this.MariaDBUser = myIni.IniReadValue("MariaSQL", "user");
                 this.DBServerName = myIni.IniReadValue("MariaSQL", "ServerName");
-                // The section name here carries a trailing space, so it reads a different section
-                // name than the "MariaSQL" used for the three keys above.
+                // IniFile trims the section name, so "MariaSQL " is the same section as above.
                 this.DBName = myIni.IniReadValue("MariaSQL ", "database");
                 this.DBPort = myIni.IniReadValue("MariaSQL ", "port");
                 this.ComPortNameCuttingMachine = myIni.IniReadValue("Com", "CuttingMachine");
-                this.ComPortNameCrmpingMachine = myIni.IniReadValue("Com", "CrimpingMachine");
+                this.ComPortNameCrimpingMachine = myIni.IniReadValue("Com", "CrimpingMachine");
 
                 this.KabelLaenge = myIni.IniReadValue("Filter", "WireLength");
                 this.KabelFarbe = myIni.IniReadValue("Filter", "WireColor");
@@ -193,20 +192,20 @@ namespace WPC.Common
                 // The yes/no flags below are stored as "1" for true; any other number means false,
                 // and empty or non-numeric text keeps the default set just before.
                 this.UsbConnection_Allow = true;
-                string sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "USBConnection_Allow");
+                string sValue = myIni.IniReadValue("USER_SETTINGS", "USBConnection_Allow");
                 try
                 {
-                    this.UsbConnection_Allow = Convert.ToInt32(sSupport_allow) == 1;
+                    this.UsbConnection_Allow = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
 
                 }
                 this.EthernetConnection_Allow = true;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "EthernetConnection_Allow");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "EthernetConnection_Allow");
                 try
                 {
-                    this.EthernetConnection_Allow = Convert.ToInt32(sSupport_allow) == 1;
+                    this.EthernetConnection_Allow = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
@@ -214,80 +213,80 @@ namespace WPC.Common
                 }
 
                 this.MarkerDirection = true;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "MarkerDirection");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "MarkerDirection");
                 try
                 {
-                    this.MarkerDirection = Convert.ToInt32(sSupport_allow) == 1;
+                    this.MarkerDirection = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
 
                 }
                 this.UsbPort_Allow = true;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "USBPort_Allow");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "USBPort_Allow");
                 try
                 {
-                    this.UsbPort_Allow = Convert.ToInt32(sSupport_allow) == 1;
+                    this.UsbPort_Allow = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
 
                 }
                 this.TLS_Allow = true;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "TLS_Allow");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "TLS_Allow");
                 try
                 {
-                    this.TLS_Allow = Convert.ToInt32(sSupport_allow) == 1;
+                    this.TLS_Allow = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
 
                 }
                 this.FontMpp = false;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "FontMPP");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "FontMPP");
                 try
                 {
-                    this.FontMpp = Convert.ToInt32(sSupport_allow) == 1;
+                    this.FontMpp = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
 
                 }
                 this.ToolPanel=true;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "ToolPanel");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "ToolPanel");
                 try
                 {
-                    this.ToolPanel = Convert.ToInt32(sSupport_allow) == 1;
+                    this.ToolPanel = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
 
                 }
                 this.SicherheitsAbfrageBeimSpeichern = true;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "SicherheitsAbfrageBeimSpeichern");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "SicherheitsAbfrageBeimSpeichern");
                 try
                 {
-                    this.SicherheitsAbfrageBeimSpeichern = Convert.ToInt32(sSupport_allow) == 1;
+                    this.SicherheitsAbfrageBeimSpeichern = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
 
                 }
                 this.ViewTargetPoints = true;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "ViewTargetPoints");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "ViewTargetPoints");
                 try
                 {
-                    this.ViewTargetPoints = Convert.ToInt32(sSupport_allow) == 1;
+                    this.ViewTargetPoints = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
 
                 }
                 this.MarkingTextSeprateView = true;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "MarkingTextSeprateView");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "MarkingTextSeprateView");
                 try
                 {
-                    this.MarkingTextSeprateView = Convert.ToInt32(sSupport_allow) == 1;
+                    this.MarkingTextSeprateView = Convert.ToInt32(sValue) == 1;
                 }
                 catch
                 {
@@ -296,60 +295,60 @@ namespace WPC.Common
                 // Stored integers are cast without a range check, so a number outside the enum is
                 // kept as an unnamed enum value.
                 this.Versdrahtungsmerkmal_Anzeige_pos1 = WPC.Common.Verdrahtungsmerkmal.none;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos1");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos1");
                 try
                 {
-                    this.Versdrahtungsmerkmal_Anzeige_pos1 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sSupport_allow);
+                    this.Versdrahtungsmerkmal_Anzeige_pos1 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sValue);
                 }
                 catch
                 {
 
                 }
                 this.Versdrahtungsmerkmal_Anzeige_pos2 = WPC.Common.Verdrahtungsmerkmal.none;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos2");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos2");
                 try
                 {
-                    this.Versdrahtungsmerkmal_Anzeige_pos2 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sSupport_allow);
+                    this.Versdrahtungsmerkmal_Anzeige_pos2 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sValue);
                 }
                 catch
                 {
 
                 }
                 this.Versdrahtungsmerkmal_Anzeige_pos3 = WPC.Common.Verdrahtungsmerkmal.none;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos3");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos3");
                 try
                 {
-                    this.Versdrahtungsmerkmal_Anzeige_pos3 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sSupport_allow);
+                    this.Versdrahtungsmerkmal_Anzeige_pos3 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sValue);
                 }
                 catch
                 {
 
                 }
                 this.Versdrahtungsmerkmal_Anzeige_pos4 = WPC.Common.Verdrahtungsmerkmal.none;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos4");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos4");
                 try
                 {
-                    this.Versdrahtungsmerkmal_Anzeige_pos4 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sSupport_allow);
+                    this.Versdrahtungsmerkmal_Anzeige_pos4 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sValue);
                 }
                 catch
                 {
 
                 }
                 this.Versdrahtungsmerkmal_Anzeige_pos5 = WPC.Common.Verdrahtungsmerkmal.none;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos5");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "Versdrahtungsmerkmal_Anzeige_pos5");
                 try
                 {
-                    this.Versdrahtungsmerkmal_Anzeige_pos5 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sSupport_allow);
+                    this.Versdrahtungsmerkmal_Anzeige_pos5 = (WPC.Common.Verdrahtungsmerkmal)Convert.ToInt32(sValue);
                 }
                 catch
                 {
 
                 }
                 this.MontagehinweisMerkmal_Anzeige = WPC.Common.MontagehinweisMerkmal.none;
-                sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "MontagehinweisMerkmal_Anzeige");
+                sValue = myIni.IniReadValue("USER_SETTINGS", "MontagehinweisMerkmal_Anzeige");
                 try
                 {
-                    this.MontagehinweisMerkmal_Anzeige = (WPC.Common.MontagehinweisMerkmal)Convert.ToInt32(sSupport_allow);
+                    this.MontagehinweisMerkmal_Anzeige = (WPC.Common.MontagehinweisMerkmal)Convert.ToInt32(sValue);
                 }
                 catch
                 {
@@ -358,10 +357,10 @@ namespace WPC.Common
 
 
                 this.FontSize = 9;
-                sSupport_allow = myIni.IniReadValue("Font", "Fontsize");
+                sValue = myIni.IniReadValue("Font", "Fontsize");
                 try
                 {
-                    this.FontSize = (Convert.ToInt32(sSupport_allow));
+                    this.FontSize = (Convert.ToInt32(sValue));
                 }
                 catch
                 {
@@ -377,30 +376,30 @@ namespace WPC.Common
 
 
             this.ExternalComand = false;
-            sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "ExternalComand");
+            sValue = myIni.IniReadValue("USER_SETTINGS", "ExternalComand");
             try
             {
-                this.ExternalComand = Convert.ToInt32(sSupport_allow) == 1;
+                this.ExternalComand = Convert.ToInt32(sValue) == 1;
             }
             catch
             {
 
             }
             this.FeederExtendedCrossSection = false;
-            sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "FeedExtendedCrossSection");
+            sValue = myIni.IniReadValue("USER_SETTINGS", "FeedExtendedCrossSection");
             try
             {
-                this.FeederExtendedCrossSection = Convert.ToInt32(sSupport_allow) == 1;
+                this.FeederExtendedCrossSection = Convert.ToInt32(sValue) == 1;
             }
             catch
             {
 
             }
             this.Support_Allow = true;
-            sSupport_allow = myIni.IniReadValue("USER_SETTINGS", "Remotdesktop_Allow");
+            sValue = myIni.IniReadValue("USER_SETTINGS", "Remotdesktop_Allow");
             try
             {
-                this.Support_Allow = Convert.ToInt32(sSupport_allow) == 1;
+                this.Support_Allow = Convert.ToInt32(sValue) == 1;
             }
             catch
             {
@@ -422,7 +421,7 @@ namespace WPC.Common
             // one-second wait timed out; that exception is ignored.
             try
             {
-                Settings._IniReadWirteMutex.ReleaseMutex();
+                Settings._IniReadWriteMutex.ReleaseMutex();
             }
             catch
             {
@@ -437,7 +436,7 @@ namespace WPC.Common
         /// </summary>
         public void SaveWPCServerSettings()
         {
-            Settings._IniReadWirteMutex.WaitOne(1000);
+            Settings._IniReadWriteMutex.WaitOne(1000);
 
             IniFile myIni = new IniFile(this.Path + "\\Data\\setting.ini");
             myIni.IniWriteValue("Filter", "WireLength", this.KabelLaenge);
@@ -454,78 +453,77 @@ namespace WPC.Common
             myIni.IniWriteValue("AEH_View", "ColorCode", this.AEH_Darstellung.ToString());
             myIni.IniWriteValue("Font", "Fontsize", this.FontSize.ToString());
             myIni.IniWriteValue("Font", "Fontname", this.FontName);
-            int iSupportAllow = 0;
+            int iValue = 0;
             if (this.UsbConnection_Allow)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
-            // The section name written here ends in a space, while the constructor reads
-            // "USER_SETTINGS" without one, so these written values are not what the constructor
-            // reads back.
-            myIni.IniWriteValue("USER_SETTINGS ", "USBConnection_Allow", iSupportAllow.ToString());
-            iSupportAllow = 0;
+            // IniFile trims the section name, so "USER_SETTINGS " is the section the constructor
+            // reads.
+            myIni.IniWriteValue("USER_SETTINGS ", "USBConnection_Allow", iValue.ToString());
+            iValue = 0;
             if (this.EthernetConnection_Allow)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "EthernetConnection_Allow", iSupportAllow.ToString());
+            myIni.IniWriteValue("USER_SETTINGS ", "EthernetConnection_Allow", iValue.ToString());
 
-            iSupportAllow = 0;
+            iValue = 0;
             if (this.MarkerDirection)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "MarkerDirection", iSupportAllow.ToString());
+            myIni.IniWriteValue("USER_SETTINGS ", "MarkerDirection", iValue.ToString());
 
-            iSupportAllow = 0;
+            iValue = 0;
             if (this.UsbPort_Allow)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "USBPort_Allow", iSupportAllow.ToString());
-            iSupportAllow = 0;
+            myIni.IniWriteValue("USER_SETTINGS ", "USBPort_Allow", iValue.ToString());
+            iValue = 0;
             if (this.TLS_Allow)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "TLS_Allow", iSupportAllow.ToString());
+            myIni.IniWriteValue("USER_SETTINGS ", "TLS_Allow", iValue.ToString());
 
-            iSupportAllow = 0;
+            iValue = 0;
             if (this.FontMpp)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "FontMPP", iSupportAllow.ToString());
-            iSupportAllow = 0;
+            myIni.IniWriteValue("USER_SETTINGS ", "FontMPP", iValue.ToString());
+            iValue = 0;
             if (this.ToolPanel)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
 
-            myIni.IniWriteValue("USER_SETTINGS ", "ToolPanel", iSupportAllow.ToString());
+            myIni.IniWriteValue("USER_SETTINGS ", "ToolPanel", iValue.ToString());
 
             // These three are written starting from 1 and cleared when false; the result is the
             // same 1/0 form as the other flags.
-            iSupportAllow =1;
+            iValue =1;
             if (!this.SicherheitsAbfrageBeimSpeichern)
             {
-                iSupportAllow = 0;
+                iValue = 0;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "SicherheitsAbfrageBeimSpeichern", iSupportAllow.ToString());
+            myIni.IniWriteValue("USER_SETTINGS ", "SicherheitsAbfrageBeimSpeichern", iValue.ToString());
 
-            iSupportAllow = 1;
+            iValue = 1;
             if (!this.ViewTargetPoints)
             {
-                iSupportAllow = 0;
+                iValue = 0;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "ViewTargetPoints", iSupportAllow.ToString());
+            myIni.IniWriteValue("USER_SETTINGS ", "ViewTargetPoints", iValue.ToString());
 
-            iSupportAllow = 1;
+            iValue = 1;
             if (!this.MarkingTextSeprateView)
             {
-                iSupportAllow = 0;
+                iValue = 0;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "MarkingTextSeprateView", iSupportAllow.ToString());
+            myIni.IniWriteValue("USER_SETTINGS ", "MarkingTextSeprateView", iValue.ToString());
             myIni.IniWriteValue("USER_SETTINGS ", "Versdrahtungsmerkmal_Anzeige_pos1", ((int)this.Versdrahtungsmerkmal_Anzeige_pos1).ToString());
             myIni.IniWriteValue("USER_SETTINGS ", "Versdrahtungsmerkmal_Anzeige_pos2", ((int)this.Versdrahtungsmerkmal_Anzeige_pos2).ToString());
             myIni.IniWriteValue("USER_SETTINGS ", "Versdrahtungsmerkmal_Anzeige_pos3", ((int)this.Versdrahtungsmerkmal_Anzeige_pos3).ToString());
@@ -534,25 +532,25 @@ namespace WPC.Common
             myIni.IniWriteValue("USER_SETTINGS ", "MontagehinweisMerkmal_Anzeige", ((int)this.MontagehinweisMerkmal_Anzeige).ToString());
 
 
-            iSupportAllow = 0;
+            iValue = 0;
             if (this.ExternalComand)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "ExternalComand", iSupportAllow.ToString());
-            iSupportAllow = 0;
+            myIni.IniWriteValue("USER_SETTINGS ", "ExternalComand", iValue.ToString());
+            iValue = 0;
             if (this.FeederExtendedCrossSection)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "FeedExtendedCrossSection", iSupportAllow.ToString());
+            myIni.IniWriteValue("USER_SETTINGS ", "FeedExtendedCrossSection", iValue.ToString());
 
-            iSupportAllow = 0;
+            iValue = 0;
             if (this.Support_Allow)
             {
-                iSupportAllow = 1;
+                iValue = 1;
             }
-            myIni.IniWriteValue("USER_SETTINGS ", "Remotdesktop_Allow", iSupportAllow.ToString());
+            myIni.IniWriteValue("USER_SETTINGS ", "Remotdesktop_Allow", iValue.ToString());
 
 
 
@@ -598,7 +596,7 @@ namespace WPC.Common
 
             try
             {
-                Settings._IniReadWirteMutex.ReleaseMutex();
+                Settings._IniReadWriteMutex.ReleaseMutex();
             }
             catch
             {
@@ -625,7 +623,7 @@ namespace WPC.Common
         /// </summary>
         public string GetSQLFilter()
         {
-            Settings._IniReadWirteMutex.WaitOne(1000);
+            Settings._IniReadWriteMutex.WaitOne(1000);
 
             string sSQL = "";
 
@@ -641,38 +639,38 @@ namespace WPC.Common
                     sSQL += " and ";
                 // Several projects are separated by '|' and combined with "or" inside brackets.
                 // Example: "A|B" gives (ProjectName = 'A' or ProjectName = 'B').
-                string[] iTypes = this.Projects.Split('|');
-                int iSpeicher = 0;
-                string iFileTypeText = "";
-                foreach (string iType in iTypes)
+                string[] sValues = this.Projects.Split('|');
+                int iCount = 0;
+                string sOrText = "";
+                foreach (string sValue in sValues)
                 {
-                    if (iSpeicher > 0)
+                    if (iCount > 0)
                     {
-                        iFileTypeText += " or ";
+                        sOrText += " or ";
                     }
-                    iFileTypeText += "ProjectName = '" + EscapeSqlValue(iType) + "'";
-                    iSpeicher++;
+                    sOrText += "ProjectName = '" + EscapeSqlValue(sValue) + "'";
+                    iCount++;
                 }
-                sSQL += " (" + iFileTypeText + ") ";
+                sSQL += " (" + sOrText + ") ";
             }
 
             if (this.Buendel.ToUpper() != "ALL" && this.Buendel.Trim() != "")
             {
                 if (sSQL.Trim() != "")
                     sSQL += " and ";
-                string[] iTypes = this.Buendel.Split('|');
-                int iSpeicher = 0;
-                string iFileTypeText = "";
-                foreach (string iType in iTypes)
+                string[] sValues = this.Buendel.Split('|');
+                int iCount = 0;
+                string sOrText = "";
+                foreach (string sValue in sValues)
                 {
-                    if (iSpeicher > 0)
+                    if (iCount > 0)
                     {
-                        iFileTypeText += " or ";
+                        sOrText += " or ";
                     }
-                    iFileTypeText += "Buendel = '" + EscapeSqlValue(iType) + "'";
-                    iSpeicher++;
+                    sOrText += "Buendel = '" + EscapeSqlValue(sValue) + "'";
+                    iCount++;
                 }
-                sSQL += " (" + iFileTypeText + ") ";
+                sSQL += " (" + sOrText + ") ";
             }
 
 
@@ -758,7 +756,7 @@ namespace WPC.Common
             }
             try
             {
-                Settings._IniReadWirteMutex.ReleaseMutex();
+                Settings._IniReadWriteMutex.ReleaseMutex();
             }
             catch
             {
@@ -772,12 +770,11 @@ namespace WPC.Common
         /// </summary>
         public bool SetDHCPSettings(int iChannel, string startIP)
         {
-            bool iRet = true;
             this.DHCPStartIP = startIP;
             IniFile myIni = new IniFile(this.Path + "\\Data\\setting.ini");
             myIni.IniWriteValue("DHCP", "DHCPStartIP", startIP);
             myIni.IniWriteValue("DHCP", "USBChannel", iChannel.ToString());
-            return iRet;
+            return true;
         }
     }
 }

@@ -48,11 +48,11 @@ namespace WPC.Common
 
             // After 1000 ms the read goes ahead without the lock, and finally releases only a lock
             // it took.
-            bool bLocked = Settings._IniReadWirteMutex.WaitOne(1000);
+            bool bLocked = Settings._IniReadWriteMutex.WaitOne(1000);
 
             IniFile INI = new IniFile(Path + "\\Data\\setting.ini");
 
-            // The key is looked up exactly as written, including the trailing space.
+            // IniFile trims the key, so the trailing space does not matter.
             _sLogoFileName = INI.IniReadValue("Logo", "logoFileName ");
 
             DataGridViewDisplayIndex.Clear();
@@ -73,9 +73,7 @@ namespace WPC.Common
                     DataGridViewDisplayIndex.Add(iColIndex);
                 }
 
-                var IsDHCPOn = INI.IniReadValue("DHCP", "DHCPOn");
-
-                this.DHCPOn = IsDHCPOn == "1";
+                this.DHCPOn = INI.IniReadValue("DHCP", "DHCPOn") == "1";
 
                 this.DHCPStartIP = INI.IniReadValue("DHCP", "DHCPStartIP");
 
@@ -131,7 +129,7 @@ namespace WPC.Common
             }
             finally {
                 if (bLocked)
-                    Settings._IniReadWirteMutex.ReleaseMutex();
+                    Settings._IniReadWriteMutex.ReleaseMutex();
             }
             
 
@@ -146,7 +144,7 @@ namespace WPC.Common
 
             // The wait result is ignored, as in the constructor. The release at the end swallows
             // the exception it throws when the lock was never taken.
-            Settings._IniReadWirteMutex.WaitOne(1000);
+            Settings._IniReadWriteMutex.WaitOne(1000);
 
             IniFile INI = new IniFile(Path + "\\Data\\setting.ini");
 
@@ -218,7 +216,7 @@ namespace WPC.Common
 
             try
             {
-                Settings._IniReadWirteMutex.ReleaseMutex();
+                Settings._IniReadWriteMutex.ReleaseMutex();
             }
             catch { }
 
