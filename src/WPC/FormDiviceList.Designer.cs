@@ -92,7 +92,7 @@ namespace WPC
             resources.ApplyResources(this.btnUSB, "btnUSB");
             this.btnUSB.Name = "btnUSB";
             this.btnUSB.UseVisualStyleBackColor = true;
-            this.btnUSB.Click += new System.EventHandler(this.Button1_Click);
+            this.btnUSB.Click += new System.EventHandler(this.BtnUSB_Click);
             // 
             // FormDiviceList
             // 

@@ -234,7 +234,7 @@ namespace WPC
         /// USB WPC-System hinzufügen 
         /// </summary>
 
-        private void Button1_Click(object sender, EventArgs e)
+        private void BtnUSB_Click(object sender, EventArgs e)
         {
             DialogResult dRet = MessageBox.Show(this, Resources.Möchten_nach_per_USB_angebunde, "WPC-Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dRet != DialogResult.Yes)
@@ -326,11 +326,11 @@ namespace WPC
 
         private bool QuickConnectionTest(string ip, int port)
         {
-            TCPConection2Server _TCPConection2Server = new TCPConection2Server();
-            bool bConnectionOk = _TCPConection2Server.Conection2Server(IntPtr.Zero, ip, port);
+            TCPConection2Server tcpConection2Server = new TCPConection2Server();
+            bool bConnectionOk = tcpConection2Server.Conection2Server(IntPtr.Zero, ip, port);
             if (bConnectionOk)
             {
-                _TCPConection2Server.Disconnect2Server();
+                tcpConection2Server.Disconnect2Server();
                 return true;
             }
             return false;

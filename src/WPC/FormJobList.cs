@@ -89,17 +89,17 @@ namespace WPC
                         int iCount = 0;
                         if (sipbytes.Count() == 4)
                         {
-                            foreach (string @sbyte in sipbytes)
+                            foreach (string sByte in sipbytes)
                             {
                                 iCount++;
-                                int iLemgth = @sbyte.Length;
-                                int iMax = 3 - iLemgth;
+                                int iLength = sByte.Length;
+                                int iMax = 3 - iLength;
                                 string sTmp2 = "";
                                 for (int i = 0; i < iMax; i++)
                                 {
                                     sTmp2 += "0";
                                 }
-                                sTmp2 += @sbyte;
+                                sTmp2 += sByte;
 
                                 sTmp += sTmp2;
                                 if (iCount < 4)
@@ -160,10 +160,8 @@ namespace WPC
         {
             if (m.Msg == ConstElem.WM_WI_JobQueue)
             {
-                Type messageType = (new WI.Client.TCPMessage()).GetType();
-                WI.Client.TCPMessage tcpMsg = (WI.Client.TCPMessage)m.GetLParam(messageType);
-                string sValue = tcpMsg.MsdTxt;
-                RefreshQueue(sValue);
+                WI.Client.TCPMessage tcpMsg = (WI.Client.TCPMessage)m.GetLParam(typeof(WI.Client.TCPMessage));
+                RefreshQueue(tcpMsg.MsgTxt);
             }
             base.WndProc(ref m);
         }

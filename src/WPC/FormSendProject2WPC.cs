@@ -108,17 +108,17 @@ namespace WPC
                             int iCount = 0;
                             if (sipbytes.Count() == 4)
                             {
-                                foreach (string @sbyte in sipbytes)
+                                foreach (string sByte in sipbytes)
                                 {
                                     iCount++;
-                                    int iLemgth = @sbyte.Length;
-                                    int iMax = 3 - iLemgth;
+                                    int iLength = sByte.Length;
+                                    int iMax = 3 - iLength;
                                     string sTmp2 = "";
                                     for (int i = 0; i < iMax; i++)
                                     {
                                         sTmp2 += "0";
                                     }
-                                    sTmp2 += @sbyte;
+                                    sTmp2 += sByte;
 
                                     sTmp += sTmp2;
                                     if (iCount < 4)
@@ -138,14 +138,14 @@ namespace WPC
 
 
                     // A fresh connection object per send; nothing on it is disconnected here.
-                    TCPConection2Server _tcpConection2Server = new TCPConection2Server();
+                    TCPConection2Server tcpConection2Server = new TCPConection2Server();
                     // A non-numeric or empty port counts as a failed connection.
                     int iPort;
                     if (_project)
                     {
                         // On failure the error is shown and the dialog still closes, since btnSend
                         // carries DialogResult.OK.
-                        if (!int.TryParse(sPort, out iPort) || !_tcpConection2Server.SendProject2WPC(this.Handle, sIp, iPort, _docProject))
+                        if (!int.TryParse(sPort, out iPort) || !tcpConection2Server.SendProject2WPC(this.Handle, sIp, iPort, _docProject))
                         {
                             MessageBox.Show(Properties.Resources.Die_Verbindung_kann_nicht_herg, Properties.Resources.WPC, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
@@ -154,7 +154,7 @@ namespace WPC
                     }
                     else
                     {
-                        if (!int.TryParse(sPort, out iPort) || !_tcpConection2Server.SendCustomEndTreatment2WPC(this.Handle, sIp, iPort, _docProject))
+                        if (!int.TryParse(sPort, out iPort) || !tcpConection2Server.SendCustomEndTreatment2WPC(this.Handle, sIp, iPort, _docProject))
                         {
                             MessageBox.Show(Properties.Resources.Die_Verbindung_kann_nicht_herg, Properties.Resources.WPC, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;

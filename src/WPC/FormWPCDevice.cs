@@ -137,8 +137,7 @@ namespace WPC
             int iPort;
             if (!int.TryParse(txtBPort.Text, out iPort))
                 return false;
-            bool bIsOk = _tcpConection2Server.ConnectionTest2WPC(this.Handle, sIpAdress, iPort);
-            return bIsOk;
+            return _tcpConection2Server.ConnectionTest2WPC(this.Handle, sIpAdress, iPort);
         }
 
         private int _testCounter = 0;

@@ -232,7 +232,7 @@ namespace WPC
         private void WI_SERVER_GETMessageTXT(string sMsg)
         {
             TCPMessage tcpMessage = new TCPMessage();
-            tcpMessage.MsdTxt = sMsg;
+            tcpMessage.MsgTxt = sMsg;
 
             SendMessage(WNDHandle, WM_WPC_TCPCLIENT_DATA_RECEIVED, 0, ref tcpMessage);
         }
@@ -240,21 +240,21 @@ namespace WPC
         private void WI_SERVER_ConnectionOK(string sMsg)
         {
             TCPMessage tcpMessage = new TCPMessage();
-            tcpMessage.MsdTxt = sMsg;
+            tcpMessage.MsgTxt = sMsg;
             SendMessage(WNDHandle, WM_WPC_TCPCLIENT_CONNECTIONTEST_OK, 0, ref tcpMessage);
         }
 
         private void WI_SERVER_ConnectionError()
         {
             TCPMessage tcpMessage = new TCPMessage();
-            tcpMessage.MsdTxt = "";
+            tcpMessage.MsgTxt = "";
             SendMessage(WNDHandle, WM_WPC_TCPCLIENT_CONNECTIONTEST_FAILD, 0, ref tcpMessage);
         }
 
         private void WI_SERVER_JobQueue(string sMsg)
         {
             TCPMessage tcpMessage = new TCPMessage();
-            tcpMessage.MsdTxt = sMsg;
+            tcpMessage.MsgTxt = sMsg;
 
             SendMessage(WNDHandle, WM_WPC_TCPCLIENT_JOBQUEUE_RECEIVED, 0, ref tcpMessage);
         }

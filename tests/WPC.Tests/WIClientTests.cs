@@ -78,19 +78,19 @@ public class WIClientTests
 
     private class TestForm : Form
     {
-        public string Text2;
-        public int Thread2;
-        public string Other;
+        public string ConnectionOkText;
+        public int ConnectionOkThreadId;
+        public string MessageText;
 
         protected override void WndProc(ref Message m)
         {
             if (m.Msg == ConstElem.WM_WI_ConnectionOK)
             {
-                Text2 = ((TCPMessage)m.GetLParam(typeof(TCPMessage))).MsdTxt;
-                Thread2 = Thread.CurrentThread.ManagedThreadId;
+                ConnectionOkText = ((TCPMessage)m.GetLParam(typeof(TCPMessage))).MsgTxt;
+                ConnectionOkThreadId = Thread.CurrentThread.ManagedThreadId;
             }
             if (m.Msg == ConstElem.WM_WI_GETMessageTXT)
-                Other = ((TCPMessage)m.GetLParam(typeof(TCPMessage))).MsdTxt;
+                MessageText = ((TCPMessage)m.GetLParam(typeof(TCPMessage))).MsgTxt;
             base.WndProc(ref m);
         }
     }
@@ -126,17 +126,17 @@ public class WIClientTests
         {
             TCPConection2Server connection = new TCPConection2Server();
             Assert.True(connection.ConnectionTest2WPC(form.Handle, "127.000.000.001", Port(listener)));
-            for (int i = 0; i < 200 && form.Text2 == null; i++)
+            for (int i = 0; i < 200 && form.ConnectionOkText == null; i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
             }
             connection.Disconnect2Server();
             listener.Stop();
-            Assert.Equal("Ready", form.Text2);
+            Assert.Equal("Ready", form.ConnectionOkText);
             // any other message of the machine goes to the window as well
-            Assert.Equal("Busy", form.Other);
-            Assert.Equal(Thread.CurrentThread.ManagedThreadId, form.Thread2);
+            Assert.Equal("Busy", form.MessageText);
+            Assert.Equal(Thread.CurrentThread.ManagedThreadId, form.ConnectionOkThreadId);
         }
     }
 }

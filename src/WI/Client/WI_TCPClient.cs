@@ -58,7 +58,7 @@ namespace WI.Client
     public struct TCPMessage
     {
 
-        public string MsdTxt;
+        public string MsgTxt;
 
     }
 
